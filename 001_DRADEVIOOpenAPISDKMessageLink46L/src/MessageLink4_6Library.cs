@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Concurrent;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Security.Authentication;
+using System.IO.Compression;
+using System.Resources;
+using System.Xml.Schema;
+
+using DRADEVIO.OpenAPISDK.BaseLibrary;
+using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary;
+using DRADEVIO.OpenAPISDK.CommonLibrary;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AuthenticationNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.PrintingNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.ScanningNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.NotificationNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AccountingNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.CheckingAuthorityNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AuthenticationExternalSystemNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.TransmissionNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.WorkflowNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DBOperationNS;
+using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DeviceAccessNS;
+
+namespace DRADEVIO.OpenAPISDK.MessageLink4_6Library
+{
+    #region Delegate
+    /// <summary>
+    /// Callback for reading application settings from a device. Each delegate follows the standard
+    /// .NET event pattern: the sender plus an event-args object specific to that operation.
+    /// </summary>
+    public delegate void GetApplicationInfoEventHandler(object sender, DevExtGetApplicationInfoEventArgs e);
+    /// <summary>
+    /// Raised when storing application settings has completed, as distinct from the request to
+    /// store them.
+    /// </summary>
+    public delegate void NotifyCompleteSetApplicationInfoEventHandler(object sender, DevExtNotifyCompleteSetApplicationInfoEventArgs e);
+    /// <summary>
+    /// Raised when the device reports a request to read application settings.
+    /// </summary>
+    public delegate void NotifyGetApplicationInfoEventHandler(object sender, DevExtNotifyGetApplicationInfoEventArgs e);
+    /// <summary>
+    /// Raised when the device reports a request to store application settings.
+    /// </summary>
+    public delegate void NotifySetApplicationInfoEventHandler(object sender, DevExtNotifySetApplicationInfoEventArgs e);
+    #endregion
+}

@@ -1,0 +1,12 @@
+namespace PrintControl.BO
+{
+    /// <summary>
+    /// None is 0, so an uninitialized RightsDetail reads as None.
+    /// </summary>
+    public enum RightsDetail : int
+    {
+        None = default(int),
+        View = 1,
+        Edit = 2
+    }
+}

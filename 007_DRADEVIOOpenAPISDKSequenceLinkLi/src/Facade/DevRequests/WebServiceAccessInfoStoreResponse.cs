@@ -1,0 +1,75 @@
+using System;
+
+using System.Xml.Serialization;
+using System.IO;using DRADEVIO.OpenAPISDK.CommonLibrary;
+using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS;
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
+{
+	/// <summary>
+	/// Reply to a store request for application access information. It carries only a result.
+	/// </summary>
+	public class WebServiceAccessInfoStoreResponse: LinkDevResponse
+	{
+		#region privatef[^oo[
+
+		private ResNotifySetApplicationInfo m_BaseObject;
+		#endregion
+
+		#region \z
+
+		public WebServiceAccessInfoStoreResponse()
+		{
+			// Message name the device link uses for this reply.
+			m_MessageName	= "DevResExtNotifySetApplicationInfo";
+		}
+
+		#endregion
+
+		#region ܑS̉PLNX
+		/// <summary>
+		/// Builds the SDK reply from the result state alone; no other data is sent back.
+		/// </summary>
+		public ResNotifySetApplicationInfo ToResNotifySetApplicationInfo()
+		{
+			return new ResNotifySetApplicationInfo
+				{
+					Result = this.ToResult(),
+				};
+		}
+		#endregion
+
+		#region Lbosv[X
+		/// <summary>
+		/// Keeps the source object as given and loads the result state only when present. A null
+		/// source throws.
+		/// </summary>
+		public void Parse(ResNotifySetApplicationInfo source)
+		{
+			if( source == null )
+			{
+				throw new System.ArgumentNullException("source");
+			}
+
+			m_BaseObject = source;
+
+			if (source.Result != null)
+			{
+				base.Parse(source.Result);
+			}
+
+
+
+		}
+
+		#endregion
+
+		#region
+		public ResNotifySetApplicationInfo BaseObject
+		{
+			get { return m_BaseObject; }
+			set { m_BaseObject = value; }
+		}
+		#endregion
+
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Facade.Enumerations;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
+{
+	/// <summary>
+	/// Delegate for WebServiceAccessInfoNotify
+	/// </summary>
+	public delegate void WebServiceAccessInfoNotifyEventHandler(object sender, WebServiceAccessInfoNotifyEventArgs e);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
+{
+	/// <summary>
+	/// Delegate of WebServiceAccessInfoRequest
+	/// </summary>
+	public delegate void WebServiceAccessInfoRequestEventHandler(object sender, WebServiceAccessInfoRequestEventArgs e);
+}

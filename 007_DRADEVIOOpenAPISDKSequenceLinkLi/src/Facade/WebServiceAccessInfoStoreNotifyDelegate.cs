@@ -1,0 +1,9 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
+{
+	/// <summary>
+	/// Delegate for WebServiceAccessInfoStoreNotify
+	/// </summary>
+	public delegate void WebServiceAccessInfoStoreNotifyEventHandler(object sender, WebServiceAccessInfoStoreNotifyEventArgs e);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
+{
+	/// <summary>
+	/// Delegate of WebServiceAccessInfoStoreRequest
+	/// </summary>
+	public delegate void WebServiceAccessInfoStoreRequestEventHandler(object sender, WebServiceAccessInfoStoreRequestEventArgs e);
+}

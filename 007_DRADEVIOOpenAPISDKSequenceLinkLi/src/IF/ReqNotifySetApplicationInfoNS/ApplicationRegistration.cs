@@ -1,0 +1,70 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS
+{
+    /// <summary>プリンタ登録</summary>
+    public class ApplicationRegistration
+    {
+        /// <summary>ノード</summary>
+        private string m_Node;
+
+
+        /// <summary>コンストラクタ</summary>
+        public ApplicationRegistration()
+        {
+        }
+
+
+        /// <summary>自身のクローンを作成する</summary>
+        /// <returns>自身のコピー</returns>
+        public ApplicationRegistration Clone()
+        {
+            // A plain member copy is enough here because Node is an immutable string.
+            ApplicationRegistration clone = new ApplicationRegistration();
+            clone.Node = this.m_Node;
+            return clone;
+        }
+
+        /// <summary>結果比較</summary>
+        /// <param name="obj">比較対象</param>
+        /// <returns>判定結果</returns>
+        public bool Equals(ApplicationRegistration obj)
+        {
+            // Equal when Node matches, with two nulls counting as equal; a null argument is
+            // unequal.
+            if (obj != null)
+            {
+                if ((this.m_Node == null && obj.Node != null) ||
+                    (this.m_Node != null && obj.Node == null))
+                {
+                    return false;
+                }
+                else
+                {
+                    if (this.m_Node != null && obj.Node != null && !obj.Node.Equals(this.m_Node))
+                    {
+                        return false;
+                    }
+                }
+            }
+            else
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>Nodeプロパティ</summary>
+        public string Node
+        {
+            get 
+            {
+                return this.m_Node;
+            }
+            set
+            {
+                this.m_Node = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResultStatusNS
+{
+    /// <summary>エラー情報</summary>
+    public class ErrorInfo
+    {
+        /// <summary>エラーコード</summary>
+        private string m_Code;
+        /// <summary>エラー内容文字列</summary>
+        private string m_Description;
+
+
+        /// <summary>コンストラクタ</summary>
+        public ErrorInfo()
+        {
+        }
+
+
+        /// <summary>自身のクローンを作成する</summary>
+        /// <returns>自身のコピー</returns>
+        public ErrorInfo Clone()
+        {
+            ErrorInfo clone = new ErrorInfo();
+            clone.Code = this.m_Code;
+            clone.Description = this.m_Description;
+            return clone;
+        }
+
+        /// <summary>結果比較</summary>
+        /// <param name="obj">比較対象</param>
+        /// <returns>判定結果</returns>
+        public bool Equals(ErrorInfo obj)
+        {
+            // This check is one-sided: a null field on the argument matches any value here. As a
+            // result a.Equals(b) can differ from b.Equals(a).
+            if (obj != null)
+            {
+                if (obj.Code != null && !obj.Code.Equals(this.m_Code))
+                {
+                    return false;
+                }
+                if (obj.Description != null && !obj.Description.Equals(this.m_Description))
+                {
+                    return false;
+                }
+            }
+            else
+            {
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>Codeプロパティ</summary>
+        public string Code
+        {
+            get 
+            {
+                return this.m_Code;
+            }
+            set
+            {
+                this.m_Code = value;
+            }
+        }
+
+        /// <summary>Descriptionプロパティ</summary>
+        public string Description
+        {
+            get 
+            {
+                return this.m_Description;
+            }
+            set
+            {
+                this.m_Description = value;
+            }
+        }
+    }
+}

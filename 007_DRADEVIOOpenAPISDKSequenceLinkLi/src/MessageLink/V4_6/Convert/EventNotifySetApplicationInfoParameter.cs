@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+using sdkE = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevReqExtNotifySetApplicationInfoNS;
+using sdkF = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS;
+using sdkX = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtNotifySetApplicationInfoNS;
+using sdkY = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS;
+
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
+{
+	internal class EventNotifySetApplicationInfoParameter
+	{
+		public EventNotifySetApplicationInfoParameter()
+		{
+		}
+
+		public static DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo ToReqSdkIF(sdkE.DevReqExtNotifySetApplicationInfo input)
+		{
+			string[,] employInfo =
+			{
+				{ "DevReqExtNotifySetApplicationInfo.ApplicationRegistration", "ReqNotifySetApplicationInfo.ApplicationRegistration", },
+				{ "DevReqExtNotifySetApplicationInfo.DeviceInformation", "ReqNotifySetApplicationInfo.DeviceInformation", },
+				{ "DevReqExtNotifySetApplicationInfo.User", "ReqNotifySetApplicationInfo.User", },
+				{ "DevReqExtNotifySetApplicationInfo.SetOperationRequest", "ReqNotifySetApplicationInfo.SetOperationRequest", },
+				{ "DevReqExtNotifySetApplicationInfo.FileName", "ReqNotifySetApplicationInfo.FileName", },
+				{ "DevReqExtNotifySetApplicationInfo.theSignedForm", "ReqNotifySetApplicationInfo.theSignedForm", },
+			};
+
+			sdkF.ReqNotifySetApplicationInfo ret = new sdkF.ReqNotifySetApplicationInfo();
+			// The Stream is copied by reference after the table copy; the same stream object is
+			// shared, never duplicated.
+			new CopyValue().CopyTo(false, employInfo, input, ret);
+			if(null != input.FileStream)
+			{
+				ret.FileStream = input.FileStream;
+			}
+			return(ret);
+		}
+
+
+		public static DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtNotifySetApplicationInfoNS.DevResExtNotifySetApplicationInfo ToResMessage(DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS.ResNotifySetApplicationInfo input)
+		{
+			string[,] employInfo =
+			{
+				{ "DevResExtNotifySetApplicationInfo.Result", "ResNotifySetApplicationInfo.Result", },
+			};
+
+			sdkX.DevResExtNotifySetApplicationInfo ret = new sdkX.DevResExtNotifySetApplicationInfo();
+			// Only Result is sent back to the device in the response.
+			new CopyValue().CopyTo(true, employInfo, input, ret);
+			return(ret);
+		}
+
+	}
+}
