@@ -7,21 +7,6 @@ using System.IO.Compression;
 using System.Resources;
 using System.Xml.Schema;
 
-using DRADEVIO.OpenAPISDK.BaseLibrary;
-using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary;
-using DRADEVIO.OpenAPISDK.CommonLibrary;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AuthenticationNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.PrintingNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.ScanningNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.NotificationNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AccountingNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.CheckingAuthorityNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AuthenticationExternalSystemNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DeviceCommunicationSettingNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.TransmissionNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.WorkflowNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DBOperationNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DeviceAccessNS;
 
 namespace DRADEVIO.OpenAPISDK.MessageLink4_6Library
 {

@@ -1,11 +1,8 @@
 using System;
 using AddressInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.AddressInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
-using DeviceIF = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceNS;
 using DevRequestsNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests;
 using StatusInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS;
-using ReqSyncRequestAddressInfoListNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqInnerSyncRequestAddressInfoListNS;
-using ReqSyncRequestFunctionVersionListNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqInnerSyncRequestFunctionVersionListNS;
 using ReqGetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS;
 using ResGetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResGetApplicationInfoNS;
 using ReqNotifyGetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifyGetApplicationInfoNS;
@@ -16,7 +13,6 @@ using RptNotifyCompleteSetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLi
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;
-using DRADEVIO.OpenAPISDK.Resource.SequenceLinkLibrary;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 

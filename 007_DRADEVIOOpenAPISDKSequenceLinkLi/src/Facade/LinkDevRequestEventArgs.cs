@@ -1,8 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RequestHeaderNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS;
-using DRADEVIO.OpenAPISDK.CommonLibrary.IF.DataSetting;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 {

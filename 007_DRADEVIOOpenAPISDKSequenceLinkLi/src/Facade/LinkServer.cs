@@ -23,7 +23,6 @@ using DRADEVIO.OpenAPISDK.CommonLibrary.Setting;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary;
 using System.ComponentModel;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.CommonLibrarySettingNS;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Log;
 
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
@@ -119,13 +118,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
             }
 
             this.m_ListenFunctionVersions = new ReceiveFunctionVersionList();
-            // Every defined function version except None whose application type matches this
+            // Every defined function version except Undefine whose application type matches this
             // server is registered for listening. FunctionVersionSetting keeps only the last
             // match, while the list keeps a clone of each.
             foreach (FunctionVersionManager.EnumVersion enumVersion in Enum.GetValues(typeof(FunctionVersionManager.EnumVersion)))
             {
                 //無効なFunctionVersionは除外
-                if (enumVersion == FunctionVersionManager.EnumVersion.None)
+                if (enumVersion == FunctionVersionManager.EnumVersion.Undefine)
                 {
                     continue;
                 }

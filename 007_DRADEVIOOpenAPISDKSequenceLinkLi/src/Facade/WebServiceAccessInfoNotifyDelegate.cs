@@ -1,5 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.SequenceCommonLibrary.Facade.Enumerations;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 {

@@ -1,10 +1,4 @@
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifyGetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.PrepareNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.UserNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.JobNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Job.ReadyNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Job.DetailNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Job.ErrorNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 

@@ -3,7 +3,6 @@ using System.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Authentication;
 using DRADEVIO.OpenAPISDK.MessageLink4_6Library;
-using DRADEVIO.OpenAPISDK.ReceiveMessageLibrary;
 
 namespace DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DeviceCommunicationSettingNS
 {

@@ -1,6 +1,5 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.Resource.SequenceLinkLibrary;
 using MessageLink4_5Library = DRADEVIO.OpenAPISDK.MessageLink4_5Library;
 using MessageLink4_6Library = DRADEVIO.OpenAPISDK.MessageLink4_6Library;
 using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;

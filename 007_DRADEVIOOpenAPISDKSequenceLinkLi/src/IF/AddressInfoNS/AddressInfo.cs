@@ -1,7 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.Resource.SequenceLinkLibrary;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.AddressInfoNS
 {

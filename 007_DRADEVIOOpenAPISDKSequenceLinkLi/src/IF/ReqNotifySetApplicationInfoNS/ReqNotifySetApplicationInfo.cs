@@ -1,11 +1,7 @@
 using System;
 using System.IO;
 using System.Xml.Serialization;
-using DRADEVIO.OpenAPISDK.CommonLibrary.IF.DataModel;
-using DRADEVIO.OpenAPISDK.CommonLibrary.IF.DataModels;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.HeaderNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RequestHeaderNS;
 
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS

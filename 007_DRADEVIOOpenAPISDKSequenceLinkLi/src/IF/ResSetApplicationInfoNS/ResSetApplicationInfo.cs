@@ -3,7 +3,6 @@ using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.Resource.SequenceLinkLibrary;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResSetApplicationInfoNS
 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 
@@ -27,6 +28,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RptNotifyCompleteSetApplica
         /// アプリケーション情報取得状態
         /// </summary>
         private string m_GetStateInfo;
+        private List<Common.ResultNS.Result> m_Result;
+        private string m_RequestInfo;
 
         #endregion
 
@@ -182,6 +185,16 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RptNotifyCompleteSetApplica
             get { return (this.m_GetStateInfo); }
             set { this.m_GetStateInfo = value; }
         }
+
+	public List<Common.ResultNS.Result> Result {
+		get { return m_Result; }
+		set { m_Result = value; }
+	}
+
+	public string RequestInfo {
+		get { return m_RequestInfo; }
+		set { m_RequestInfo = value; }
+	}
         #endregion
     }
 }

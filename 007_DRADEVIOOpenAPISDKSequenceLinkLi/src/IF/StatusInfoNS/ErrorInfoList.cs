@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 
@@ -6,12 +7,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS
   /// <summary>
   /// Status/ErrorInfo階層のリスト用構造体
   /// </summary>
-  public class ErrorInfoList
+  public class ErrorInfoList : CommonLibrary.IF.DataModelsBase
   {
     /// <summary>
     /// エラー情報の配列
     /// </summary>
     private StatusErrorInfo[] m_StatusErrorInfo;
+	private List<ErrorInfo> m_ErrorInfo;
     /// <summary>
     /// コンストラクタ
     /// </summary>
@@ -174,6 +176,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS
         this.m_StatusErrorInfo = value;
       }
     }
+
+	public List<ErrorInfo> ErrorInfo {
+		get { return m_ErrorInfo; }
+		set { m_ErrorInfo = value; }
+	}
   }
 
 }

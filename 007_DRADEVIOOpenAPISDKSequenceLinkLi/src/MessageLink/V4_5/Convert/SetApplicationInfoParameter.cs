@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;
-using IFDevice = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceNS;
 using AppReqExtSetApplicationInfoNS = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppReqExtSetApplicationInfoNS;
 using AppResExtSetApplicationInfoNS = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppResExtSetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Util;
 
 using IFRequest = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF;
 

@@ -1,8 +1,6 @@
 using System;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Facade;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Facade;
 using DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppReqExtSetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppResExtSetApplicationInfoNS;
 using MessageDataStatusInfoNS = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.StatusInfoNS;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;
 using SequenceLinkLibraryIF = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF;
 using RequestPeriodicallyReportNS = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevRptExtNotifyCompleteSetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Util;
 
 using IFRequest = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF;
 

@@ -51,12 +51,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Receive
 			this.m_Main.StartReceiveEventControl(isCreateCache);
 
 			// Register event handler
-			this.m_Main.EventGetApplicationInfo += new GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
+			this.m_Main.EventGetApplicationInfo += new MessageLink4_6Library.GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
 			// Each start adds the handlers again, so calling start twice without stop makes each
 			// event be handled twice.
-			this.m_Main.EventNotifyGetApplicationInfo += new NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
-			this.m_Main.EventNotifySetApplicationInfo += new NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
-			this.m_Main.EventNotifyCompleteSetApplicationInfo += new NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
+			this.m_Main.EventNotifyGetApplicationInfo += new MessageLink4_6Library.NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
+			this.m_Main.EventNotifySetApplicationInfo += new MessageLink4_6Library.NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
+			this.m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink4_6Library.NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
 		}
 
 		/// <summary>
@@ -78,12 +78,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Receive
 			this.m_Main.StopReceiveEventControl();
 
 			// Unregister event handler
-			this.m_Main.EventGetApplicationInfo -= new GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
+			this.m_Main.EventGetApplicationInfo -= new MessageLink4_6Library.GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
 			// Removing works with a new delegate because delegates on the same method and instance
 			// count as equal.
-			this.m_Main.EventNotifyGetApplicationInfo -= new NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
-			this.m_Main.EventNotifySetApplicationInfo -= new NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
-			this.m_Main.EventNotifyCompleteSetApplicationInfo -= new NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
+			this.m_Main.EventNotifyGetApplicationInfo -= new MessageLink4_6Library.NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
+			this.m_Main.EventNotifySetApplicationInfo -= new MessageLink4_6Library.NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
+			this.m_Main.EventNotifyCompleteSetApplicationInfo -= new MessageLink4_6Library.NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
 		}
 
 

@@ -252,7 +252,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
             }
             else if (0 <= typeName.IndexOf("DRADEVIO.OpenAPISDK.MessageLink4_7Library"))
             {
-                Convert.Instance instance = new Instance();
+                Instance instance = new Instance();
                 return instance.Create(ConvertFullName(typeName));
             }
             else
@@ -281,12 +281,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
             }
             else if (0 <= obj.GetType().FullName.IndexOf("DRADEVIO.OpenAPISDK.SequenceLinkLibrary"))
             {
-                Convert.Instance instance = new Instance();
+                Instance instance = new Instance();
                 return instance.Separate(obj);
             }
             else
             {
-                Convert.Instance instance = new Instance();
+                Instance instance = new Instance();
                 return instance.Separate(obj);
             }
         }

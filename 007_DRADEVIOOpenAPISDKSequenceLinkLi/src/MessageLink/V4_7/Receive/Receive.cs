@@ -1,5 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.CommonLibrary.OpenApiRequestTypes;
 using DRADEVIO.OpenAPISDK.MessageLink4_7Library;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS;
@@ -7,7 +6,6 @@ using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using System.Reflection;
-using DRADEVIO.OpenAPISDK.CommonLibrary.OpenApiResponseTypes;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Receive
 {
