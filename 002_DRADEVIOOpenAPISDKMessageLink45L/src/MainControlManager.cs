@@ -69,7 +69,7 @@ namespace DRADEVIO.OpenAPISDK.MessageLink4_5Library
         {
             SendSetting send = m_DeviceCommunicationSetting.SendSetting;
             OpenAPIAuthentication login = send.OpenAPIAuthentication ?? new OpenAPIAuthentication();
-            string reply = OpenAPIHttp.Send(m_IPAddress, send.Port, send.Ssl, send.Timeout, login.UserName, login.Password, request.XmlSerialize(), request.FileStream);
+            string reply = OpenAPIHttp.Send(m_IPAddress, send.Port, send.Ssl, send.Timeout, login.UserName, login.Password, request.XmlSerialize(), request.FileStream).Xml;
             response.FunctionVersion = request.FunctionVersion;
             return (StatusInfo)new StatusInfo().XmlDeserialize(reply);
         }
@@ -104,6 +104,12 @@ namespace DRADEVIO.OpenAPISDK.MessageLink4_5Library
                     get.IPAddress = message.SenderAddress;
                     get.Request = (DevReqExtGetApplicationInfo)new DevReqExtGetApplicationInfo().XmlDeserialize(message.Xml);
                     EventGetApplicationInfo(this, get);
+                    if (get.Response.FileStream != null)
+                    {
+                        MemoryStream file = new MemoryStream();
+                        get.Response.FileStream.CopyTo(file);
+                        message.ReplyFile = file.ToArray();
+                    }
                     return get.Response.XmlSerialize();
                 case "DevReqExtNotifyGetApplicationInfo":
                     DevExtNotifyGetApplicationInfoEventArgs notifyGet = new DevExtNotifyGetApplicationInfoEventArgs();

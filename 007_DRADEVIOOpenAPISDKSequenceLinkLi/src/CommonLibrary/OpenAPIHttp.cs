@@ -10,7 +10,8 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
 {
     /// <summary>
     /// One message as it came over HTTP: its name and function version ("4.7") read from its XML,
-    /// the sender, the login it came with and the file that followed the XML.
+    /// the sender, the login it came with and the file that followed the XML; a handler may set
+    /// the file that goes back with its reply.
     /// </summary>
     public class OpenAPIHttpMessage
     {
@@ -21,6 +22,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
         public string UserName;
         public string Password;
         public byte[] File;
+        public byte[] ReplyFile;
     }
 
     /// <summary>
@@ -105,9 +107,10 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
         {
             int status = 200;
             string reply;
+            OpenAPIHttpMessage message = null;
             try
             {
-                OpenAPIHttpMessage message = Read(context.Request);
+                message = Read(context.Request);
                 OpenAPIHttpHandler handler;
                 lock (s_Listeners)
                 {
@@ -134,6 +137,14 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
             try
             {
                 byte[] body = Encoding.UTF8.GetBytes(reply ?? string.Empty);
+                context.Response.Headers[XmlLengthHeader] = body.Length.ToString();
+                if (status == 200 && message.ReplyFile != null)
+                {
+                    byte[] withFile = new byte[body.Length + message.ReplyFile.Length];
+                    body.CopyTo(withFile, 0);
+                    message.ReplyFile.CopyTo(withFile, body.Length);
+                    body = withFile;
+                }
                 context.Response.StatusCode = status;
                 context.Response.ContentType = status == 200 ? "text/xml; charset=utf-8" : "text/plain; charset=utf-8";
                 context.Response.ContentLength64 = body.Length;
@@ -148,23 +159,7 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
 
         private static OpenAPIHttpMessage Read(HttpListenerRequest request)
         {
-            MemoryStream body = new MemoryStream();
-            request.InputStream.CopyTo(body);
-            byte[] bytes = body.ToArray();
-            int xmlLength = bytes.Length;
-            string header = request.Headers[XmlLengthHeader];
-            if (header != null)
-            {
-                xmlLength = int.Parse(header);
-            }
-
-            OpenAPIHttpMessage message = new OpenAPIHttpMessage();
-            message.Xml = Encoding.UTF8.GetString(bytes, 0, xmlLength);
-            if (bytes.Length > xmlLength)
-            {
-                message.File = new byte[bytes.Length - xmlLength];
-                Array.Copy(bytes, xmlLength, message.File, 0, message.File.Length);
-            }
+            OpenAPIHttpMessage message = Split(request.InputStream, request.Headers[XmlLengthHeader]);
             message.SenderAddress = request.RemoteEndPoint.Address.ToString();
             string authorization = request.Headers["Authorization"];
             if (authorization != null && authorization.StartsWith("Basic "))
@@ -185,11 +180,28 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
             return message;
         }
 
+        private static OpenAPIHttpMessage Split(Stream input, string xmlLengthHeader)
+        {
+            MemoryStream body = new MemoryStream();
+            input.CopyTo(body);
+            byte[] bytes = body.ToArray();
+            int xmlLength = xmlLengthHeader == null ? bytes.Length : int.Parse(xmlLengthHeader);
+
+            OpenAPIHttpMessage message = new OpenAPIHttpMessage();
+            message.Xml = Encoding.UTF8.GetString(bytes, 0, xmlLength);
+            if (bytes.Length > xmlLength)
+            {
+                message.File = new byte[bytes.Length - xmlLength];
+                Array.Copy(bytes, xmlLength, message.File, 0, message.File.Length);
+            }
+            return message;
+        }
+
         /// <summary>
-        /// Sends a message and returns the XML of the reply; a refused connection, a timeout or an
+        /// Sends a message and returns the reply (its XML and the file that followed it); a refused connection, a timeout or an
         /// error status throws a WebException with the other side's text.
         /// </summary>
-        public static string Send(string address, int port, bool ssl, int timeout, string userName, string password, string xml, Stream file)
+        public static OpenAPIHttpMessage Send(string address, int port, bool ssl, int timeout, string userName, string password, string xml, Stream file)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create((ssl ? "https://" : "http://") + address + ":" + port + "/");
             request.Method = "POST";
@@ -215,9 +227,8 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary
             try
             {
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
-                using (StreamReader reader = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
                 {
-                    return reader.ReadToEnd();
+                    return Split(response.GetResponseStream(), response.Headers[XmlLengthHeader]);
                 }
             }
             catch (WebException ex)

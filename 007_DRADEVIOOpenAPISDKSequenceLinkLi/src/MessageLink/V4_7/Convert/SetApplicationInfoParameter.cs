@@ -20,14 +20,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
         public static MessageLink4_7Library.IF.AppReqExtSetApplicationInfoNS.AppReqExtSetApplicationInfo ToReqMessage(
             SQLIF_ReqSet.ReqSetApplicationInfo input)
         {
-            // These paths have no class-name prefix, unlike the other converters. FileStream is
-            // not in the table and is handled below.
+            // Each row pairs the SDK request path (read) with the 4.7 message path (written).
+            // FileStream is not in the table and is handled below.
             string[,] Parameter =
             {
-                { "ApplicationRegistration",            "ApplicationRegistration"           },
-                { "User",                               "User"                              },
-                { "SetOperationRequest",                "SetOperationRequest"               },
-                { "FileName",                           "FileName"                          }
+                { "ReqSetApplicationInfo.ApplicationRegistration", "AppReqExtSetApplicationInfo.ApplicationRegistration" },
+                { "ReqSetApplicationInfo.User", "AppReqExtSetApplicationInfo.User" },
+                { "ReqSetApplicationInfo.SetOperationRequest", "AppReqExtSetApplicationInfo.SetOperationRequest" },
+                { "ReqSetApplicationInfo.FileName", "AppReqExtSetApplicationInfo.FileName" }
             };
 
             // FunctionVersion is not set here. Sequence.SetApplicationInfo fills it in after
