@@ -234,6 +234,11 @@ namespace PrintControl.DradeVioWizard {
                     item.Checked = true;
                     item.Name = printer.PrinterName;
                     listViewPrinters.Items.Add(item);
+                    // Mono raises no ItemChecked for a row added checked, so the row is counted
+                    // here too; the handler skips printers already in the list.
+                    if (!checkedPrinters.Contains(printer)) {
+                        checkedPrinters.Add(printer);
+                    }
                 }
             }
         }
@@ -251,7 +256,12 @@ namespace PrintControl.DradeVioWizard {
             int sleepTime = delayTime / steps; 
 
             while (step < steps) {
-                SetProcessBarValue();
+                try {
+                    SetProcessBarValue();
+                } catch (Exception) {
+                    // The form was closed while the thread still ran: nothing left to animate.
+                    return;
+                }
                 step++;
                 Thread.Sleep(sleepTime);
             }
@@ -385,6 +395,8 @@ namespace PrintControl.DradeVioWizard {
 
                 // Started for each printer and not waited on. It only drives the bar.
                 Thread countBarTread = new Thread(new ParameterizedThreadStart(ProcessBarThread));
+                // A background thread, so it does not keep the program alive after Close.
+                countBarTread.IsBackground = true;
                 countBarTread.Start(pBartStepsPerPrinter);   
                 try {
                     // A failing printer is logged and the loop goes on to the next one. appList

@@ -3,6 +3,7 @@ namespace PrintControl.DradeVioWizard
     using System;
     using System.Drawing;
     using System.Windows.Forms;
+    using PrintControl.Common;
     using PrintControl.DradeVio;
     using PrintControl.DradeVioWizard.Properties;
     using System.Collections.Generic;
