@@ -213,7 +213,7 @@ namespace PrintControl.DradeVioWizard {
         /// </summary>
         private void BindPrinterListView() {
 
-            // Only listViewPrinters_ItemChecked adds to this list, so it follows the checked rows.
+            // listViewPrinters_ItemChecked and the binding below add to this list, so it follows the checked rows.
             checkedPrinters.Clear();
 
             List<PrintersEntity> printersEntitys =
