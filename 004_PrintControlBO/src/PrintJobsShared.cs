@@ -4,7 +4,7 @@ using System.Runtime.Serialization;
 namespace PrintControl.BO
 {
     /// <summary>
-    /// Same shape and wire names as PrintJobs, so one payload can be read as either type.
+    /// Same wire names as PrintJobs; each queue entry also carries its share, credentials and layout.
     /// </summary>
     [DataContract]
     public class PrintJobsShared
@@ -13,7 +13,7 @@ namespace PrintControl.BO
         public string MsgType { get; set; }
 
         [DataMember(Name = "Queue")]
-        public List<PQueue> Queues { get; set; }
+        public List<PQueueShared> Queues { get; set; }
     }
 
     /// <summary>

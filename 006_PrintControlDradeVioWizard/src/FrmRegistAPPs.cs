@@ -70,11 +70,16 @@ namespace PrintControl.DradeVioWizard {
         private ILog log = log4net.LogManager.GetLogger("DradeVio");
         /// <summary>
         /// Progress units per printer. The bar's Maximum is printers * 40 + 1. The animation thread
-        /// adds 39 one-unit steps while a printer is worked on, and the finally block then sets the
+        /// adds up to 39 one-unit steps while a printer is worked on, and the finally block then sets the
         /// real position. With 3 printers Maximum is 121, and the bar reads 41, 81 and 121 as each
         /// printer finishes.
         /// </summary>
         private int pBartStepsPerPrinter = 40;
+
+        /// <summary>
+        /// Set when a printer is finished, so its animation thread stops before the next one starts.
+        /// </summary>
+        private ManualResetEvent stopBarThread = new ManualResetEvent(false);
 
 
 
@@ -157,6 +162,7 @@ namespace PrintControl.DradeVioWizard {
 
             }
             this.Icon = Icon.FromHandle(bitmap.GetHicon());
+            bitmap.Dispose();
         }
 
         /// <summary>
@@ -263,7 +269,9 @@ namespace PrintControl.DradeVioWizard {
                     return;
                 }
                 step++;
-                Thread.Sleep(sleepTime);
+                if (stopBarThread.WaitOne(sleepTime)) {
+                    return;
+                }
             }
         }
 
@@ -393,7 +401,7 @@ namespace PrintControl.DradeVioWizard {
                 bool isRightStatus = true;
                 UpdateListViewResultItem(printer.PrinterName, isOnlyDelete ? strDeleting : strRegistering);
 
-                // Started for each printer and not waited on. It only drives the bar.
+                // Started for each printer and stopped once that printer is done. It only drives the bar.
                 Thread countBarTread = new Thread(new ParameterizedThreadStart(ProcessBarThread));
                 // A background thread, so it does not keep the program alive after Close.
                 countBarTread.IsBackground = true;
@@ -409,6 +417,9 @@ namespace PrintControl.DradeVioWizard {
                         printer.PrinterName, printer.PrinterIP, ex.Message), ex);
                 } finally {
                     //进度条显示
+                    stopBarThread.Set();
+                    countBarTread.Join();
+                    stopBarThread.Reset();
                     currentCount++;
                     // Replaces whatever the animation thread reached with the true position, 40 *
                     // finished printers + 1. The bar therefore moves in printer-sized jumps even
@@ -441,10 +452,13 @@ namespace PrintControl.DradeVioWizard {
                             }
                         }
                         //step2.显示注册结果
-                        if (registResults.ContainsKey(printer.PrinterName)) {
-                            registResults.Remove(printer.PrinterName);
+                        // Locked, as a double-click reads the results on the UI thread during the run.
+                        lock (registResults) {
+                            if (registResults.ContainsKey(printer.PrinterName)) {
+                                registResults.Remove(printer.PrinterName);
+                            }
+                            registResults.Add(printer.PrinterName, resultList);
                         }
-                        registResults.Add(printer.PrinterName, resultList);
                         //step3.让listview 显示
            
                        if (isRightStatus) {
@@ -479,12 +493,13 @@ namespace PrintControl.DradeVioWizard {
         /// 展示注册结果
         /// </summary>
         private void ShowRegistResult(string printerName) {
-            if (registResults.ContainsKey(printerName)) {
-                List<SetupResultInfo> resultInfos = registResults[printerName];
-                if (resultInfos != null && resultInfos.Count > 0) {
-                    FrmRegistResultInfo frmResultInfo = new FrmRegistResultInfo(printerName, resultInfos);
-                    frmResultInfo.ShowDialog();
-                }
+            List<SetupResultInfo> resultInfos;
+            lock (registResults) {
+                registResults.TryGetValue(printerName, out resultInfos);
+            }
+            if (resultInfos != null && resultInfos.Count > 0) {
+                FrmRegistResultInfo frmResultInfo = new FrmRegistResultInfo(printerName, resultInfos);
+                frmResultInfo.ShowDialog();
             }
         }
 

@@ -57,6 +57,7 @@ namespace PrintControl.DradeVioWizard
 
             }
             this.Icon = Icon.FromHandle(bitmap.GetHicon());
+            bitmap.Dispose();
             
         }
 

@@ -25,6 +25,15 @@ namespace PrintControl.Tests
             var back = (DserverShowClientMsg)serializer.ReadObject(stream);
             Assert.Equal(new[] { "Show", "T", "B", "http://x/", "g" },
                 new[] { back.MsgType, back.Title, back.Body, back.LinkUrl, back.FunctionGuid });
+
+            // A shared job list keeps each entry's share, credentials and layout.
+            var jobs = new PrintJobsShared { MsgType = "Print", Queues = new List<PQueueShared> { new PQueueShared { QueueName = "q", SharePath = @"\\srv\spool", Password = "pw", PageSize = "A4", ActualCopies = 2 } } };
+            serializer = new DataContractSerializer(typeof(PrintJobsShared));
+            stream = new MemoryStream();
+            serializer.WriteObject(stream, jobs);
+            stream.Position = 0;
+            PQueueShared entry = ((PrintJobsShared)serializer.ReadObject(stream)).Queues[0];
+            Assert.Equal(new object[] { "q", @"\\srv\spool", "pw", "A4", 2 }, new object[] { entry.QueueName, entry.SharePath, entry.Password, entry.PageSize, entry.ActualCopies });
         }
 
         [Fact]

@@ -4,10 +4,13 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using DeviceStandIn;
+using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Setting;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.Enumerations;
+using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
+using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResultStatusNS;
 using Xunit;
 using Msg = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF;
 using Res = DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF;
@@ -152,6 +155,44 @@ namespace PrintControl.Tests
             {
                 device.Stop();
             }
+        }
+
+        [Theory]
+        [InlineData(5)]
+        [InlineData(6)]
+        [InlineData(7)]
+        public void SendIsFalseWhenTheDeviceRefusesWithoutAnErrorList(int minor)
+        {
+            int port = FreePort();
+            OpenAPIHttp.Register("127.0.0.1", port, "*", m => new Res.StatusInfoNS.StatusInfo { TotalStatus = "2" }.XmlSerialize());
+            SDKServicePointManager.Client.Port = port;
+            try
+            {
+                var delete = new StoreWebServiceAccessInfo { ApplicationNo = 1, OperationType = OperationType.Delete };
+                delete.ClientProtocol.FunctionVersion.Minor = minor;
+                Assert.False(delete.Send("127.0.0.1", "admin-pw"));
+                Assert.True(delete.HasNackError);
+            }
+            finally
+            {
+                OpenAPIHttp.Unregister("127.0.0.1", port, "*");
+            }
+        }
+
+        [Fact]
+        public void ProxySettingsAndResultStatusesCompareByValueBothWays()
+        {
+            var proxy = new ProxySetting { Enable = true, ProxyAddress = "http://127.0.0.1:3128/", Credentials = new NetworkCredential("user", "pw") };
+            Assert.True(proxy.Equals(proxy.Clone()));
+            ProxySetting other = proxy.Clone();
+            other.Credentials.Password = "other";
+            Assert.False(proxy.Equals(other));
+
+            var full = new ResultStatus { ErrorInfo = new ErrorInfo { Code = "1", Description = "jam" } };
+            var partial = new ResultStatus { ErrorInfo = new ErrorInfo { Code = "1" } };
+            Assert.False(full.Equals(partial));
+            Assert.False(partial.Equals(full));
+            Assert.True(full.Equals(full.Clone()));
         }
     }
 }

@@ -188,6 +188,12 @@ namespace PrintControl.Tests
                     var items = Field<ListView>(form, "listViewPrinters").Items;
                     Assert.Equal(Text("columnStatusSuccessEng"), items["P1"].SubItems[3].Text);
                     Assert.Equal(Text("columnStatusErrorEng"), items["NoDevice"].SubItems[3].Text);
+
+                    // Each printer's progress thread has stopped once the run is over: the bar stays put.
+                    var bar = Field<ProgressBar>(form, "pBar");
+                    bar.Value = 0;
+                    for (DateTime end = DateTime.Now.AddSeconds(2.5); DateTime.Now < end; Thread.Sleep(20)) Application.DoEvents();
+                    Assert.Equal(0, bar.Value);
                 });
             }
             finally

@@ -85,7 +85,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
             StatusInfo status = sequence.SetApplicationInfo(request.ToReqSetApplicationInfo());
             if (status.TotalStatus != "1")
             {
-                StatusErrorInfo error = status.ErrorInfoList.StatusErrorInfo[0];
+                // A device may refuse without an error list; the NACK then carries no code or text.
+                StatusErrorInfo[] errors = status.ErrorInfoList == null ? null : status.ErrorInfoList.StatusErrorInfo;
+                StatusErrorInfo error = errors != null && errors.Length > 0 ? errors[0] : new StatusErrorInfo();
                 throw new SDKLibraryNackException(new NackError(error.Code, error.Description));
             }
         }

@@ -80,10 +80,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingN
                 {
                     return false;
                 }
-                // NetworkCredential does not override Equals, so this is reference equality. A
-                // clone, with its new credential object, therefore does not compare equal to its
-                // source when credentials are set.
-                if (m_Credentials != null && obj.Credentials != null && !obj.Credentials.Equals(m_Credentials))
+                // NetworkCredential does not override Equals, so the user name and password are
+                // compared, as Clone copies them.
+                if (m_Credentials != null && obj.Credentials != null &&
+                    (obj.Credentials.UserName != m_Credentials.UserName || obj.Credentials.Password != m_Credentials.Password))
                 {
                     return false;
                 }

@@ -32,15 +32,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResultStatusNS
         /// <returns>判定結果</returns>
         public bool Equals(ErrorInfo obj)
         {
-            // This check is one-sided: a null field on the argument matches any value here. As a
-            // result a.Equals(b) can differ from b.Equals(a).
+            // Each field must match, with null matching only null.
             if (obj != null)
             {
-                if (obj.Code != null && !obj.Code.Equals(this.m_Code))
+                if (!String.Equals(obj.Code, this.m_Code))
                 {
                     return false;
                 }
-                if (obj.Description != null && !obj.Description.Equals(this.m_Description))
+                if (!String.Equals(obj.Description, this.m_Description))
                 {
                     return false;
                 }

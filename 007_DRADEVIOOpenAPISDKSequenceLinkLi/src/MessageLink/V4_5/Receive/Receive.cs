@@ -25,11 +25,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Receive
         public override void StartReceiveEventControl(bool isCreateCache)
         {
             SDKTrace.Trace("Call " + this.GetType().Name + ".StartReceiveEventControl Method", this.m_MFPLogInfo);
-            this.m_Main.StartReceiveEventControl(isCreateCache);
             this.m_Main.EventGetApplicationInfo += new MessageLink4_5Library.GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
             this.m_Main.EventNotifyGetApplicationInfo += new MessageLink4_5Library.NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
             this.m_Main.EventNotifySetApplicationInfo += new MessageLink4_5Library.NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
             this.m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink4_5Library.NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
+            this.m_Main.StartReceiveEventControl(isCreateCache);
         }
 
         public override void StartReceiveEventControl()

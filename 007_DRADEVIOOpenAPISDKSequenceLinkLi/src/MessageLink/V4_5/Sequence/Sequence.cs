@@ -39,12 +39,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence
             // as a failure.
             if (null != messageStatusInfo && "1" != messageStatusInfo.TotalStatus)
             {
-                // TotalStatus is copied only when an error list exists; a failing status with no
-                // error list leaves the result at "1".
+                // TotalStatus is copied even when the device sends no error list.
+                sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
                 if (null != messageStatusInfo.ErrorInfoList && null != messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
-                    sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
-
                     // Errors are appended to any list already present, not used to replace it.
                     if (null == sequenceStatusInfo.ErrorInfoList) sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
                     foreach (DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.StatusInfoNS.StatusErrorInfo x in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
@@ -80,7 +78,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence
             ///接続用クラスのAppReqExtSetApplicationInfoを呼び出す
             AppResExtSetApplicationInfo appResExtSetApplicationInfo = new AppResExtSetApplicationInfo();
             StatusInfo sequenceStatusInfo = new StatusInfo();
-            // The result starts as "1" and only changes when the device reports errors.
+            // The result starts as "1" and only changes when the device reports a failing status.
             sequenceStatusInfo.TotalStatus = "1";
             // The response is filled through ref, but only the returned status is used to build
             // the result.

@@ -47,9 +47,6 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Receive
 			// name.
 			SDKTrace.Trace("Call " + this.GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", this.m_MFPLogInfo);
 
-			// Start send to send Notify message.
-			this.m_Main.StartReceiveEventControl(isCreateCache);
-
 			// Register event handler
 			this.m_Main.EventGetApplicationInfo += new MessageLink4_6Library.GetApplicationInfoEventHandler(this.OnEventGetApplicationInfo);
 			// Each start adds the handlers again, so calling start twice without stop makes each
@@ -57,6 +54,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Receive
 			this.m_Main.EventNotifyGetApplicationInfo += new MessageLink4_6Library.NotifyGetApplicationInfoEventHandler(this.OnEventNotifyGetApplicationInfo);
 			this.m_Main.EventNotifySetApplicationInfo += new MessageLink4_6Library.NotifySetApplicationInfoEventHandler(this.OnEventNotifySetApplicationInfo);
 			this.m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink4_6Library.NotifyCompleteSetApplicationInfoEventHandler(this.OnEventNotifyCompleteSetApplicationInfo);
+
+			// Start send to send Notify message.
+			this.m_Main.StartReceiveEventControl(isCreateCache);
 		}
 
 		/// <summary>

@@ -20,15 +20,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Sequence
 		}
 
 		/// <summary>
-		/// Copies device errors into the result only when the device reports a TotalStatus other
-		/// than "1" and supplies an error list. A missing status, or a "1" status, leaves the
+		/// Copies the device's TotalStatus into the result when it is other than "1", and its errors
+		/// when it also supplies an error list. A missing status, or a "1" status, leaves the
 		/// result as the caller set it.
 		/// </summary>
 		private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref sdkC.StatusInfo sequenceStatusInfo)
 		{
-			if(null != messageStatusInfo && "1" != messageStatusInfo.TotalStatus && null != messageStatusInfo.ErrorInfoList && null != messageStatusInfo.ErrorInfoList.StatusErrorInfo)
+			if(null != messageStatusInfo && "1" != messageStatusInfo.TotalStatus)
 			{
 				sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
+			}
+			if(null != messageStatusInfo && "1" != messageStatusInfo.TotalStatus && null != messageStatusInfo.ErrorInfoList && null != messageStatusInfo.ErrorInfoList.StatusErrorInfo)
+			{
 				if(null == sequenceStatusInfo.ErrorInfoList)
 				{
 					sequenceStatusInfo.ErrorInfoList = new sdkC.ErrorInfoList();
@@ -60,7 +63,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Sequence
 			DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AppResExtSetApplicationInfoNS.AppResExtSetApplicationInfo messageRes = new DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.AppResExtSetApplicationInfoNS.AppResExtSetApplicationInfo();
 			DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo statusInfo = new DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo();
 			// Starts from "1"; AddErrorInfo overwrites it only when the device reports a different
-			// status together with its errors.
+			// status.
 			statusInfo.TotalStatus = "1";
 			AddErrorInfo(m_Main.AppReqExtSetApplicationInfo(message, out messageRes), ref statusInfo);
 			return statusInfo;

@@ -31,15 +31,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Receive
         {
             SDKTrace.Trace("Call " + GetType().Name + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + " Method", m_MFPLogInfo);
 
-            // Communication is started before the handlers are attached. Because of that order, a
-            // message that arrives in between reaches m_Main with no handler here.
-            m_Main.StartReceiveEventControl(isCreateCache);
+            // The handlers are attached before communication starts, so the first message finds them.
             // Each start attaches the handlers again. Calling start twice without a stop makes
             // every message get handled twice.
             m_Main.EventGetApplicationInfo += new MessageLink4_7Library.GetApplicationInfoEventHandler(OnEventGetApplicationInfo);
             m_Main.EventNotifyGetApplicationInfo += new MessageLink4_7Library.NotifyGetApplicationInfoEventHandler(OnEventNotifyGetApplicationInfo);
             m_Main.EventNotifySetApplicationInfo += new MessageLink4_7Library.NotifySetApplicationInfoEventHandler(OnEventNotifySetApplicationInfo);
             m_Main.EventNotifyCompleteSetApplicationInfo += new MessageLink4_7Library.NotifyCompleteSetApplicationInfoEventHandler(OnEventNotifyCompleteSetApplicationInfo);
+            m_Main.StartReceiveEventControl(isCreateCache);
         }
 
         /// <summary>

@@ -28,22 +28,25 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Sequence
         }
         
         /// <summary>
-        /// Device errors are copied only when the device reports a total status other than "1" and
-        /// supplies an error list. In every other case the sequence status is left exactly as the
-        /// caller prepared it.
+        /// The device's total status is copied when it is other than "1", and its errors when it
+        /// also supplies an error list. In every other case the sequence status is left exactly as
+        /// the caller prepared it.
         /// </summary>
         private void AddErrorInfo(MessageLink4_7Library.IF.StatusInfoNS.StatusInfo messageStatusInfo,
                                   ref SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo sequenceStatusInfo)
         {
             if (messageStatusInfo                   != null &&
-                messageStatusInfo.TotalStatus       != "1" &&
-                messageStatusInfo.ErrorInfoList     != null &&
-                messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+                messageStatusInfo.TotalStatus       != "1")
             {
                 // The device's total status replaces the caller's preset value, so a reported
                 // error always carries the device's own code.
                 sequenceStatusInfo.TotalStatus = messageStatusInfo.TotalStatus;
-
+            }
+            if (messageStatusInfo                   != null &&
+                messageStatusInfo.TotalStatus       != "1" &&
+                messageStatusInfo.ErrorInfoList     != null &&
+                messageStatusInfo.ErrorInfoList.StatusErrorInfo != null)
+            {
                 if (sequenceStatusInfo.ErrorInfoList == null)
                 {
                     // The list is created only on first need, so entries from repeated calls go
@@ -97,8 +100,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Sequence
             SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo status =
                 new SequenceLinkLibrary.IF.StatusInfoNS.StatusInfo();
 
-            // This stays "1" when the device returns no status, returns "1", or gives no error
-            // list. AddErrorInfo changes it only when the device reports an error.
+            // This stays "1" when the device returns no status or returns "1". AddErrorInfo
+            // changes it only when the device reports an error.
             status.TotalStatus = "1";
 
             // Only the returned status info is examined here.
