@@ -1,13 +1,3 @@
-using System;
-using System.Collections.Concurrent;
-using System.Net.Sockets;
-using System.Security.Cryptography.X509Certificates;
-using System.Security.Authentication;
-using System.IO.Compression;
-using System.Resources;
-using System.Xml.Schema;
-
-
 namespace DRADEVIO.OpenAPISDK.MessageLink4_6Library
 {
     #region Delegate

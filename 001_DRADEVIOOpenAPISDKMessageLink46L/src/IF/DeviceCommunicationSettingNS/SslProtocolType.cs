@@ -1,8 +1,4 @@
 using System;
-using System.Security;
-using System.Security.Cryptography.X509Certificates;
-using System.Security.Authentication;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library;
 
 namespace DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DeviceCommunicationSettingNS
 {
