@@ -1,5 +1,3 @@
-using DRADEVIO.OpenAPISDK.MessageLink4_7Library;
-
 namespace DRADEVIO.OpenAPISDK.MessageLink4_7Library
 {
     /// <summary> 
