@@ -27,7 +27,7 @@ namespace PrintControl.BO
         [DataMember(IsRequired = true)]
         public string RequestType { get; set;}
 
-        [System.Runtime.Serialization.DataMember(IsRequired = false)]
+        [DataMember(IsRequired = false)]
         public List<PrintLog> PrintLogs { get; set; }
     }
 

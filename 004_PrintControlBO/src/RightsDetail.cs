@@ -5,7 +5,7 @@ namespace PrintControl.BO
     /// </summary>
     public enum RightsDetail : int
     {
-        None = default(int),
+        None = 0,
         View = 1,
         Edit = 2
     }
