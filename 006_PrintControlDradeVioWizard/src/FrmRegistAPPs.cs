@@ -60,7 +60,7 @@ namespace PrintControl.DradeVioWizard {
         /// <summary>
         /// 应用成功标识
         /// </summary>
-        private bool isAllSccess = false;
+        private bool isAllSuccess = false;
 
         /// <summary>
         /// 是否只删除应用
@@ -74,7 +74,7 @@ namespace PrintControl.DradeVioWizard {
         /// real position. With 3 printers Maximum is 121, and the bar reads 41, 81 and 121 as each
         /// printer finishes.
         /// </summary>
-        private int pBartStepsPerPrinter = 40;
+        private int pBarStepsPerPrinter = 40;
 
         /// <summary>
         /// Set when a printer is finished, so its animation thread stops before the next one starts.
@@ -200,7 +200,7 @@ namespace PrintControl.DradeVioWizard {
                 }
 
                 SetButtonStatus(false);
-                SetProcessBarSetting(needToRegisterPrinters.Count, this.pBartStepsPerPrinter);
+                SetProcessBarSetting(needToRegisterPrinters.Count, this.pBarStepsPerPrinter);
                 // This is the +1 unit counted in Maximum, so the bar shows movement as soon as the
                 // run starts.
                 pBar.PerformStep();
@@ -282,8 +282,8 @@ namespace PrintControl.DradeVioWizard {
         private void listViewPrinters_DoubleClick(object sender, EventArgs e) {
             // The item Text is the first column, the printer name, which is the key into
             // registResults.
-            string printerIP = listViewPrinters.SelectedItems[0].Text;
-            ShowRegistResult(printerIP);
+            string printerName = listViewPrinters.SelectedItems[0].Text;
+            ShowRegistResult(printerName);
         }
 
         /// <summary>
@@ -343,7 +343,7 @@ namespace PrintControl.DradeVioWizard {
                 }
             }
 
-            if (isAllSccess) {
+            if (isAllSuccess) {
                 MessageBox.Show(MsgSucessLang, this.Text);
             } else {
                 MessageBox.Show(MsgFailedLang, this.Text);
@@ -363,8 +363,7 @@ namespace PrintControl.DradeVioWizard {
         /// </summary>
         private void SetProcessBarValue(int value = 0) {
             if (pBar.InvokeRequired) {
-                SetProcessBarValueCallback d = new SetProcessBarValueCallback(SetProcessBarValue);
-                this.Invoke(d, new object[] { value });
+                this.Invoke(new SetProcessBarValueCallback(SetProcessBarValue), new object[] { value });
             } else {
                 if (value > 0) {
                     pBar.Value = value;
@@ -385,16 +384,14 @@ namespace PrintControl.DradeVioWizard {
         private void RegistAPPOnPrinters(bool isOnlyDelete) {
 
             // Both flags are set as soon as a run starts, so the service is restarted after every
-            // run, successful or not. Any failed or unperformed function clears isAllSccess.
+            // run, successful or not. Any failed or unperformed function clears isAllSuccess.
             needToRestartService = true;
-            isAllSccess = true;
+            isAllSuccess = true;
 
             int currentCount = 0;
-            List<PrintersEntity> pList = new List<PrintersEntity>();
-            // pList is the same list object as needToRegisterPrinters, not a copy. Only the button
-            // handlers refill it, and those buttons stay disabled until the run completes.
-            pList = needToRegisterPrinters;
-            foreach (PrintersEntity printer in pList) {
+            // The loop walks needToRegisterPrinters itself, not a copy. Only the button handlers
+            // refill it, and those buttons stay disabled until the run completes.
+            foreach (PrintersEntity printer in needToRegisterPrinters) {
                 
                 List<SetupResultInfo> appList = new List<SetupResultInfo>();
                 List<SetupResultInfo> resultList = new List<SetupResultInfo>();
@@ -402,10 +399,10 @@ namespace PrintControl.DradeVioWizard {
                 UpdateListViewResultItem(printer.PrinterName, isOnlyDelete ? strDeleting : strRegistering);
 
                 // Started for each printer and stopped once that printer is done. It only drives the bar.
-                Thread countBarTread = new Thread(new ParameterizedThreadStart(ProcessBarThread));
+                Thread countBarThread = new Thread(new ParameterizedThreadStart(ProcessBarThread));
                 // A background thread, so it does not keep the program alive after Close.
-                countBarTread.IsBackground = true;
-                countBarTread.Start(pBartStepsPerPrinter);   
+                countBarThread.IsBackground = true;
+                countBarThread.Start(pBarStepsPerPrinter);   
                 try {
                     // A failing printer is logged and the loop goes on to the next one. appList
                     // keeps its empty initial value, so all of that printer's functions show
@@ -418,13 +415,13 @@ namespace PrintControl.DradeVioWizard {
                 } finally {
                     //进度条显示
                     stopBarThread.Set();
-                    countBarTread.Join();
+                    countBarThread.Join();
                     stopBarThread.Reset();
                     currentCount++;
                     // Replaces whatever the animation thread reached with the true position, 40 *
                     // finished printers + 1. The bar therefore moves in printer-sized jumps even
                     // when a printer fails quickly.
-                    SetProcessBarValue(pBartStepsPerPrinter * currentCount + 1);
+                    SetProcessBarValue(pBarStepsPerPrinter * currentCount + 1);
 
                     //为显示效果，删除和注册的Function有点差异
                     Type enumType = isOnlyDelete ? typeof(DeleteFunctionName) : typeof(SetupFunctionName);
@@ -464,7 +461,7 @@ namespace PrintControl.DradeVioWizard {
                        if (isRightStatus) {
                            UpdateListViewResultItem(printer.PrinterName, strSuccess);
                        } else {
-                            isAllSccess = false;
+                            isAllSuccess = false;
                             UpdateListViewResultItem(printer.PrinterName, strError);
                        }
                 }
@@ -576,7 +573,7 @@ namespace PrintControl.DradeVioWizard {
                 }
 
                 SetButtonStatus(false);
-                SetProcessBarSetting(needToRegisterPrinters.Count, this.pBartStepsPerPrinter);
+                SetProcessBarSetting(needToRegisterPrinters.Count, this.pBarStepsPerPrinter);
                 pBar.PerformStep();
 
                 printerRegistWorker = new BackgroundWorker();

@@ -7,7 +7,6 @@ namespace PrintControl.DradeVioWizard
     using PrintControl.DradeVio;
     using PrintControl.DradeVioWizard.Properties;
     using System.Collections.Generic;
-    using PrintControl.Entity;
 
     /// <summary>
     /// Modal dialog that shows, for one printer, each function's result and error text as recorded
@@ -101,26 +100,26 @@ namespace PrintControl.DradeVioWizard
         /// </summary>
         private void listViewResultInfoDataBind() {
             
-            string Result;
+            string status;
             foreach (SetupResultInfo resultInfo in resultInfos) {
-                Result = "";
+                status = "";
                 // A result outside the three handled values shows an empty status cell.
                 switch (resultInfo.Result)
                 {
                     case SetupResult.Success:
-                        Result = strSuccess;
+                        status = strSuccess;
                         break;
                     case SetupResult.Error:
-                        Result = strError;
+                        status = strError;
                         break;
                     case SetupResult.NotDo:
-                        Result = strNotDo;
+                        status = strNotDo;
                         break;
                 }
 
                 ListViewItem item =
                         new ListViewItem(new string[] {
-                            resultInfo.FunctionName.ToString(), Result,
+                            resultInfo.FunctionName.ToString(), status,
                             resultInfo.ErrorInfo});
                         item.Checked = true;
                         listViewResultInfo.Items.Add(item);

@@ -1,6 +1,5 @@
 using System;
 using System.Globalization;
-using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using Microsoft.Win32;
@@ -16,7 +15,7 @@ namespace PrintControl.DradeVioWizard
         [DllImport("kernel32")]
         public static extern int GetPrivateProfileString( string section, string key,  string def, StringBuilder retVal,  int size,  string filePath);
 
-        public static int cultureCode = 1033;//Ó¢ÓïÄ¬ÈÏÈ«²¿±íÊ¾
+        public static int cultureCode = 1033;//英语默认全部表示
 
         [STAThread]
         static void Main()
