@@ -50,8 +50,7 @@ namespace PrintControl.KMCardIdParser
         /// </summary>
         protected static string GetReverseToHexString(long originalId)
         {
-            var strOriginalId = Convert.ToString(originalId, 16);
-            return GetReverseToHexString(strOriginalId);
+            return GetReverseToHexString(Convert.ToString(originalId, 16));
         }
 
         /// <summary>
