@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Text;
 using System.Net;
@@ -55,9 +54,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
       // name so the same class can be found in the other library. Example:
       // A.B.MessageLink4_5Library.IF.DevReqExtGetApplicationInfoNS.X becomes
       // A.B.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS.X.
-      string name = s;
       // ピリオドで分割
-      string[] split_list = name.Split('.');
+      string[] split_list = s.Split('.');
       // 分割は3個より多くあるか確認
       if (split_list.Length > 3)
       {

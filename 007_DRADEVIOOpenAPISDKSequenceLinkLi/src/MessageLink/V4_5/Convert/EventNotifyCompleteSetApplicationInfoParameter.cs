@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 using MSG_DevRptNotifyComplete     = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.DevRptExtNotifyCompleteSetApplicationInfoNS;
 
 using SQLIF_RptNotifyComplete      = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RptNotifyCompleteSetApplicationInfoNS;

@@ -1,5 +1,3 @@
-using System;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.DevReqExtNotifyGetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.DevResExtNotifyGetApplicationInfoNS;
 

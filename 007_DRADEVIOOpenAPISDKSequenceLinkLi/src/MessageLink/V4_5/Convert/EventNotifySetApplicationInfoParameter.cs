@@ -1,4 +1,3 @@
-using System;
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
 {
 	internal class EventNotifySetApplicationInfoParameter
@@ -10,7 +9,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
 		/// </summary>
 		public static SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo ToReqSdkIF(MessageLink4_5Library.IF.DevReqExtNotifySetApplicationInfoNS.DevReqExtNotifySetApplicationInfo input)
 		{
-			string[,] arrayA = new string[6, 2] {
+			string[,] parameterKeys = new string[6, 2] {
 				{ "DevReqExtNotifySetApplicationInfo.ApplicationRegistration", "ReqNotifySetApplicationInfo.ApplicationRegistration" }
 				, { "DevReqExtNotifySetApplicationInfo.DeviceInformation", "ReqNotifySetApplicationInfo.DeviceInformation" }
 				, { "DevReqExtNotifySetApplicationInfo.User", "ReqNotifySetApplicationInfo.User" }
@@ -19,7 +18,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
 				, { "DevReqExtNotifySetApplicationInfo.theSignedForm", "ReqNotifySetApplicationInfo.theSignedForm" }
 };
 			SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo output = new SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo();
-			(new CopyValue()).CopyTo(false, arrayA, input, output);
+			(new CopyValue()).CopyTo(false, parameterKeys, input, output);
 			// Shared by reference; a null stream leaves the output unchanged.
 			if ( input.FileStream != null)
 			{
@@ -30,11 +29,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
 		public static MessageLink4_5Library.IF.DevResExtNotifySetApplicationInfoNS.DevResExtNotifySetApplicationInfo ToResMessage(SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS.ResNotifySetApplicationInfo input)
 		{
 			// The reply carries the result only.
-			string[,] arrayA = new string[1, 2] {
+			string[,] parameterKeys = new string[1, 2] {
 				{ "DevResExtNotifySetApplicationInfo.Result", "ResNotifySetApplicationInfo.Result" }
 };
 			MessageLink4_5Library.IF.DevResExtNotifySetApplicationInfoNS.DevResExtNotifySetApplicationInfo output = new MessageLink4_5Library.IF.DevResExtNotifySetApplicationInfoNS.DevResExtNotifySetApplicationInfo();
-			(new CopyValue()).CopyTo(true, arrayA, input, output);
+			(new CopyValue()).CopyTo(true, parameterKeys, input, output);
 			return output;
 		}
 	}

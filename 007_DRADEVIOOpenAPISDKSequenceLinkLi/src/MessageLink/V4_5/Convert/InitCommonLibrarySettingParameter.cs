@@ -1,7 +1,5 @@
-using System;
-using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.CommonLibrarySettingNS;
-using sdkE = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.CommonLibrarySettingNS;
+using MessageSettingNS = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.CommonLibrarySettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
 {
@@ -21,7 +19,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert
 				{ "CommonLibrarySetting.CheckDataInfo", "CommonLibrarySetting.CheckDataInfo", },
 			};
 
-			sdkE.CommonLibrarySetting ret = new sdkE.CommonLibrarySetting();
+			MessageSettingNS.CommonLibrarySetting ret = new MessageSettingNS.CommonLibrarySetting();
 			// The first argument to CopyTo is true here, while the request converters that build
 			// interface objects from device messages pass false.
 			new CopyValue().CopyTo(true, employInfo, input, ret);

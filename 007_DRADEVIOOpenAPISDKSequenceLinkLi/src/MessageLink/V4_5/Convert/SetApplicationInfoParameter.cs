@@ -1,8 +1,4 @@
-using System;
-using System.Collections.Generic;
-using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;
 using AppReqExtSetApplicationInfoNS = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppReqExtSetApplicationInfoNS;
-using AppResExtSetApplicationInfoNS = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppResExtSetApplicationInfoNS;
 
 using IFRequest = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF;
 

@@ -1,6 +1,3 @@
-using System;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert;
 using DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppReqExtSetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.AppResExtSetApplicationInfoNS;
 using MessageDataStatusInfoNS = DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.StatusInfoNS;
@@ -47,11 +44,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence
                     if (null == sequenceStatusInfo.ErrorInfoList) sequenceStatusInfo.ErrorInfoList = new IF.StatusInfoNS.ErrorInfoList();
                     foreach (DRADEVIO.OpenAPISDK.MessageLink4_5Library.IF.StatusInfoNS.StatusErrorInfo x in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                     {
-                        object xObject = x;
                         object xClient = new IF.StatusInfoNS.StatusErrorInfo();
                         // An entry that CopyValue cannot map is left out; the other entries are
                         // still added.
-                        if (new Convert.CopyValue().AToB(xObject, ref xClient))
+                        if (new Convert.CopyValue().AToB(x, ref xClient))
                         {
                             // The clone keeps the stored entry separate from the temporary object
                             // made by the copy.

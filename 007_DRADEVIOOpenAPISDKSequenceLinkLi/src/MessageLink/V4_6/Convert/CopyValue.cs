@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Text;
 using System.Net;
@@ -28,8 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 
     private string ConvertFullName(string s)
     {
-      string name = s;
-      string[] split_list = name.Split('.');
+      string[] split_list = s.Split('.');
       if (split_list.Length > 3)
       {
         if (split_list[2].Equals(MESSAGE_HEADER))

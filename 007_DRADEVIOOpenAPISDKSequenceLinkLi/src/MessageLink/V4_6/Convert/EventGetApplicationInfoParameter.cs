@@ -1,9 +1,7 @@
-using System;
-using System.Collections.Generic;
-using sdkE = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevReqExtGetApplicationInfoNS;
-using sdkF = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS;
-using sdkX = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtGetApplicationInfoNS;
-using sdkY = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResGetApplicationInfoNS;
+using MessageReqNS = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevReqExtGetApplicationInfoNS;
+using SequenceReqNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS;
+using MessageResNS = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtGetApplicationInfoNS;
+using SequenceResNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResGetApplicationInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 {
@@ -13,7 +11,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 		{
 		}
 
-		public static DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS.ReqGetApplicationInfo ToReqSdkIF(sdkE.DevReqExtGetApplicationInfo input)
+		public static DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS.ReqGetApplicationInfo ToReqSdkIF(MessageReqNS.DevReqExtGetApplicationInfo input)
 		{
 			string[,] employInfo =
 			{
@@ -22,13 +20,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 				{ "DevReqExtGetApplicationInfo.User", "ReqGetApplicationInfo.User", },
 			};
 
-			sdkF.ReqGetApplicationInfo ret = new sdkF.ReqGetApplicationInfo();
+			SequenceReqNS.ReqGetApplicationInfo ret = new SequenceReqNS.ReqGetApplicationInfo();
 			new CopyValue().CopyTo(false, employInfo, input, ret);
 			return(ret);
 		}
 
 
-		public static DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtGetApplicationInfoNS.DevResExtGetApplicationInfo ToResMessage(sdkY.ResGetApplicationInfo input)
+		public static DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtGetApplicationInfoNS.DevResExtGetApplicationInfo ToResMessage(SequenceResNS.ResGetApplicationInfo input)
 		{
 			string[,] employInfo =
 			{
@@ -37,7 +35,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 				{ "DevResExtGetApplicationInfo.theSignedForm", "ResGetApplicationInfo.theSignedForm", },
 			};
 
-			sdkX.DevResExtGetApplicationInfo ret = new sdkX.DevResExtGetApplicationInfo();
+			MessageResNS.DevResExtGetApplicationInfo ret = new MessageResNS.DevResExtGetApplicationInfo();
 			new CopyValue().CopyTo(true, employInfo, input, ret);
 			// The file stream is passed by reference, so the device message reads from the
 			// caller's stream and its position.

@@ -1,10 +1,5 @@
-using System;
-using System.Collections.Generic;
-using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;
 using SequenceLinkLibraryIF = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF;
-using RequestPeriodicallyReportNS = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevRptExtNotifyCompleteSetApplicationInfoNS;
-
-using IFRequest = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF;
+using MessageRptNS = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevRptExtNotifyCompleteSetApplicationInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 {
@@ -28,7 +23,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
       /// </summary>
       /// <param name="input">入力</param>
       /// <returns>出力用要求</returns>
-      public static SequenceLinkLibraryIF.RptNotifyCompleteSetApplicationInfoNS.RptNotifyCompleteSetApplicationInfo ToRptSdkIF(RequestPeriodicallyReportNS.DevRptExtNotifyCompleteSetApplicationInfo input)
+      public static SequenceLinkLibraryIF.RptNotifyCompleteSetApplicationInfoNS.RptNotifyCompleteSetApplicationInfo ToRptSdkIF(MessageRptNS.DevRptExtNotifyCompleteSetApplicationInfo input)
       {
          // Each row maps a source path in the device report to a target path in the SDK report;
          // fields without a row keep their defaults.

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 {
   /// <summary>アプリからのリクエスト、アプリへの送信メッセージクラス</summary>
@@ -35,8 +32,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 
       // 値コピー
       CopyValue convert = new CopyValue();
-      // false selects column 1 (the DevReqExt… path) as the source and column 0 as the target. The
-      // table rows are written target-first for this direction.
+      // false selects column 0 (the DevReqExt… path) as the source and column 1 as the target.
       convert.CopyTo(false, table, input, outputSdk);
 
       // 出力ストリーム情報のコピー

@@ -1,9 +1,6 @@
-using System;
-using System.Collections.Generic;
-using sdkE = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevReqExtNotifySetApplicationInfoNS;
-using sdkF = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS;
-using sdkX = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtNotifySetApplicationInfoNS;
-using sdkY = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS;
+using MessageReqNS = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevReqExtNotifySetApplicationInfoNS;
+using SequenceReqNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS;
+using MessageResNS = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtNotifySetApplicationInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 {
@@ -13,7 +10,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 		{
 		}
 
-		public static DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo ToReqSdkIF(sdkE.DevReqExtNotifySetApplicationInfo input)
+		public static DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo ToReqSdkIF(MessageReqNS.DevReqExtNotifySetApplicationInfo input)
 		{
 			string[,] employInfo =
 			{
@@ -25,7 +22,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 				{ "DevReqExtNotifySetApplicationInfo.theSignedForm", "ReqNotifySetApplicationInfo.theSignedForm", },
 			};
 
-			sdkF.ReqNotifySetApplicationInfo ret = new sdkF.ReqNotifySetApplicationInfo();
+			SequenceReqNS.ReqNotifySetApplicationInfo ret = new SequenceReqNS.ReqNotifySetApplicationInfo();
 			// The Stream is copied by reference after the table copy; the same stream object is
 			// shared, never duplicated.
 			new CopyValue().CopyTo(false, employInfo, input, ret);
@@ -44,7 +41,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 				{ "DevResExtNotifySetApplicationInfo.Result", "ResNotifySetApplicationInfo.Result", },
 			};
 
-			sdkX.DevResExtNotifySetApplicationInfo ret = new sdkX.DevResExtNotifySetApplicationInfo();
+			MessageResNS.DevResExtNotifySetApplicationInfo ret = new MessageResNS.DevResExtNotifySetApplicationInfo();
 			// Only Result is sent back to the device in the response.
 			new CopyValue().CopyTo(true, employInfo, input, ret);
 			return(ret);

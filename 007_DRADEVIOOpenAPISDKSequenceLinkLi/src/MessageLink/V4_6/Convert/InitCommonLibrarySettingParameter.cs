@@ -1,4 +1,3 @@
-using System;
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 {
 	internal class InitCommonLibrarySettingParameter
@@ -8,12 +7,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert
 		{
 			// Source and target share the same path names because the setting type has the same
 			// shape in both libraries.
-			string[,] arrayA = new string[2, 2] {
+			string[,] parameterKeys = new string[2, 2] {
 				{ "CommonLibrarySetting.LogInfo", "CommonLibrarySetting.LogInfo" }
 				, { "CommonLibrarySetting.CheckDataInfo", "CommonLibrarySetting.CheckDataInfo" }
 };
 			MessageLink4_6Library.IF.CommonLibrarySettingNS.CommonLibrarySetting output = new MessageLink4_6Library.IF.CommonLibrarySettingNS.CommonLibrarySetting();
-			(new CopyValue()).CopyTo(true, arrayA, input, output);
+			(new CopyValue()).CopyTo(true, parameterKeys, input, output);
 			return output;
 		}
 	}

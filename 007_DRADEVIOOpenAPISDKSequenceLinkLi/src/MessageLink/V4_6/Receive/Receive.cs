@@ -1,6 +1,5 @@
 using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.MessageLink4_6Library;
 using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.Common.ResultNS;
 using DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevResExtGetApplicationInfoNS;

@@ -1,9 +1,5 @@
-using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using sdkC = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS;
-using sdkD = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS;
-using sdkE = DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.DevReqExtGetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.MessageLink4_6Library;
+using SequenceStatusInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Sequence
 {
@@ -24,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Sequence
 		/// when it also supplies an error list. A missing status, or a "1" status, leaves the
 		/// result as the caller set it.
 		/// </summary>
-		private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref sdkC.StatusInfo sequenceStatusInfo)
+		private void AddErrorInfo(DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.StatusInfoNS.StatusInfo messageStatusInfo, ref SequenceStatusInfoNS.StatusInfo sequenceStatusInfo)
 		{
 			if(null != messageStatusInfo && "1" != messageStatusInfo.TotalStatus)
 			{
@@ -34,20 +30,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Sequence
 			{
 				if(null == sequenceStatusInfo.ErrorInfoList)
 				{
-					sequenceStatusInfo.ErrorInfoList = new sdkC.ErrorInfoList();
+					sequenceStatusInfo.ErrorInfoList = new SequenceStatusInfoNS.ErrorInfoList();
 				}
 				// Entries that CopyValue cannot convert are skipped silently, so the list may hold
 				// fewer errors than the device sent.
 				foreach(DRADEVIO.OpenAPISDK.MessageLink4_6Library.IF.StatusInfoNS.StatusErrorInfo messageErr in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
 				{
-					object a = messageErr;
-					object b = new sdkC.StatusErrorInfo();
-					if(new DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert.CopyValue().AToB(a, ref b))
+					object seqErr = new SequenceStatusInfoNS.StatusErrorInfo();
+					if(new DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_6.Convert.CopyValue().AToB(messageErr, ref seqErr))
 					{
 						// Each entry is cloned so the result does not share objects with the
 						// converter's output.
-						sdkC.StatusErrorInfo seqErr = ((sdkC.StatusErrorInfo)b).Clone();
-						sequenceStatusInfo.ErrorInfoList.Add(seqErr);
+						sequenceStatusInfo.ErrorInfoList.Add(((SequenceStatusInfoNS.StatusErrorInfo)seqErr).Clone());
 					}
 				}
 			}

@@ -2,8 +2,6 @@ using System;
 using System.Text;
 using System.Collections;
 using System.Reflection;
-using System.Net;
-
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
 {
@@ -59,10 +57,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
         /// <returns>変換後の完全名</returns>
         private string ConvertFullName(string fullName)
         {
-            // 戻り値
-            string returnName = fullName;
             // .で区切られたクラス名
-            string[] items = returnName.Split('.');
+            string[] items = fullName.Split('.');
             // SDK→MDの場合と、MD→SDKの場合のクラス名変換
             if (items.Length >= 4)
             {
@@ -350,32 +346,32 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
 
             // The table holds pairs of paths. Column indexes are swapped by direction: bTo reads
             // column 1 and writes column 0, otherwise it reads column 0 and writes column 1.
-            int i_1 = 0;
-            int i_2 = 0;
+            int nFrom = 0;
+            int nTo = 0;
 
             //  1→2か2→1で変えるので
             if (bTo)
             {
-                i_1 = 1;
+                nFrom = 1;
             }
             else
             {
-                i_2 = 1;
+                nTo = 1;
             }
 
             // Length of a two-dimensional array counts every cell, so halving it gives the row
             // count; a table of three rows has Length 6.
             for (int i = 0; i < table.Length / 2; i++)
             {
-                object inobj = this.GetTargetObject(table[i, i_1], input);
+                object inobj = this.GetTargetObject(table[i, nFrom], input);
                 object outobj = null;
                 // 出力側のオブジェクト名と同じ名前であればAToBを呼ぶ
-                if (output.GetType().Name == table[i, i_2].Split(new char[] { '.' })[0])
+                if (output.GetType().Name == table[i, nTo].Split(new char[] { '.' })[0])
                 {
-                    outobj = this.GetTargetObject(table[i, i_2], output);
+                    outobj = this.GetTargetObject(table[i, nTo], output);
                     if (AToB(inobj, ref outobj))
                     {
-                        SetValue(output, table[i, i_2].Split(new char[] { '.' }), outobj);
+                        SetValue(output, table[i, nTo].Split(new char[] { '.' }), outobj);
                     }
                 }
             }
@@ -394,8 +390,8 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
                 {
                     System.Collections.ArrayList list = new System.Collections.ArrayList();
 
-                    object[] ojb_arr = SeparateObject(objA);
-                    foreach (object item in ojb_arr)
+                    object[] objs = SeparateObject(objA);
+                    foreach (object item in objs)
                     {
                         object obj = null;
                         if (AToB(item, ref obj))
@@ -446,15 +442,15 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
                             foreach (PropertyInfo propA in objA.GetType().GetProperties())
                             {
                                 // クラス名が同じであればもう一度再帰処理
-                                PropertyInfo proB = objB.GetType().GetProperty(propA.Name);
-                                if (proB != null)
+                                PropertyInfo propB = objB.GetType().GetProperty(propA.Name);
+                                if (propB != null)
                                 {
-                                    object objB2 = proB.GetValue(objB, null);
+                                    object objB2 = propB.GetValue(objB, null);
                                     // Each property is converted recursively, and it is written
                                     // back only when the conversion succeeds.
                                     if (AToB(propA.GetValue(objA, null), ref objB2))
                                     {
-                                        proB.SetValue(objB, objB2, null);
+                                        propB.SetValue(objB, objB2, null);
                                     }
                                 }
                             }

@@ -1,7 +1,5 @@
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
 {
-    using System;
-
     internal class EventNotifyCompleteSetApplicationInfoParameter
     {
         public EventNotifyCompleteSetApplicationInfoParameter()

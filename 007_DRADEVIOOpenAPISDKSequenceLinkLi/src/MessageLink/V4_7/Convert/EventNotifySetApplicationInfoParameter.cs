@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 using MSG_DevReqNotify             = DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.DevReqExtNotifySetApplicationInfoNS;
 using MSG_DevResNotify             = DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.DevResExtNotifySetApplicationInfoNS;
 

@@ -1,10 +1,6 @@
-using System;
-using System.Collections.Generic;
-
-using DRADEVIO.OpenAPISDK.MessageLink4_7Library;
 using DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.CommonLibrarySettingNS;
 
-using SQLIF_400 = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.CommonLibrarySettingNS;
+using SQLIF_CommonLibrarySetting = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.CommonLibrarySettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
 {
@@ -15,7 +11,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
     {
         public InitCommonLibrarySettingParameter(){}
 
-        public static CommonLibrarySetting ToMessage(SQLIF_400.CommonLibrarySetting input)
+        public static CommonLibrarySetting ToMessage(SQLIF_CommonLibrarySetting.CommonLibrarySetting input)
         {
             // Each row maps a source path to a destination path. Only LogInfo and CheckDataInfo
             // are carried over.

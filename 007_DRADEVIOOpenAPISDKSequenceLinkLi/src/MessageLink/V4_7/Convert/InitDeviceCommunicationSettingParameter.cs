@@ -1,7 +1,5 @@
-using System;
-using System.Collections.Generic;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
-using sdkE = DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.DeviceCommunicationSettingNS;
+using MessageSettingNS = DRADEVIO.OpenAPISDK.MessageLink4_7Library.IF.DeviceCommunicationSettingNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
 {
@@ -22,7 +20,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert
 				{ "DeviceCommunicationSetting.FunctionVersionSetting", "DeviceCommunicationSetting.FunctionVersionSetting", },
 			};
 
-			sdkE.DeviceCommunicationSetting ret = new sdkE.DeviceCommunicationSetting();
+			MessageSettingNS.DeviceCommunicationSetting ret = new MessageSettingNS.DeviceCommunicationSetting();
 			new CopyValue().CopyTo(true, employInfo, input, ret);
 			return(ret);
 		}

@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-
 using SQLIF_ReqSet = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqSetApplicationInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert

@@ -1,11 +1,8 @@
 using System;
 using DRADEVIO.OpenAPISDK.MessageLink4_7Library;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using System.Reflection;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Receive
 {

@@ -3,7 +3,6 @@ using System.Reflection;
 
 using DRADEVIO.OpenAPISDK.MessageLink4_7Library;
 
-using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Sequence
@@ -56,17 +55,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Sequence
 
                 foreach (MessageLink4_7Library.IF.StatusInfoNS.StatusErrorInfo errorInfo in messageStatusInfo.ErrorInfoList.StatusErrorInfo)
                 {
-                    Object src = errorInfo;
                     Object dst = new SequenceLinkLibrary.IF.StatusInfoNS.StatusErrorInfo();
 
                     // An entry that CopyValue cannot convert is skipped without any error. The
                     // returned list can therefore be shorter than the device's list.
-                    if (new Convert.CopyValue().AToB(src, ref dst))
+                    if (new Convert.CopyValue().AToB(errorInfo, ref dst))
                     {
-                        SequenceLinkLibrary.IF.StatusInfoNS.StatusErrorInfo statusInfoError =
-                            ((SequenceLinkLibrary.IF.StatusInfoNS.StatusErrorInfo)dst).Clone();
-
-                        sequenceStatusInfo.ErrorInfoList.Add(statusInfoError);
+                        sequenceStatusInfo.ErrorInfoList.Add(
+                            ((SequenceLinkLibrary.IF.StatusInfoNS.StatusErrorInfo)dst).Clone());
                     }
                 }
             }
