@@ -1,4 +1,4 @@
-using System;using System.Xml;using System.Xml.Serialization;namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RptNotifyCompleteSetApplicationInfoNS{
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RptNotifyCompleteSetApplicationInfoNS{
 
 /// <summary>
 /// Device identity within the completion report; it holds just an identifier string.

@@ -1,4 +1,5 @@
-using System;using System.Collections.Generic;using System.Xml;using System.Xml.Serialization;namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS{
+using System.Collections.Generic;
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS{
 
 public class ErrorInfo : CommonLibrary.IF.DataModelsBase {
 	private List<string> m_Status;

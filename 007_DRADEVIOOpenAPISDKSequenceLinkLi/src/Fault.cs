@@ -1,4 +1,4 @@
-using System;using System.Xml;using System.Xml.Serialization;namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FaultNS{
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FaultNS{
 
 /// <summary>
 /// Fault reply model. Clone and Equals treat a null detail as a distinct state rather than an empty

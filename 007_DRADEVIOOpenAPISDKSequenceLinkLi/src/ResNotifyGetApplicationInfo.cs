@@ -1,4 +1,4 @@
-using System;using System.Xml;using System.Xml.Serialization;namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifyGetApplicationInfoNS{
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifyGetApplicationInfoNS{
 
 /// <summary>
 /// Reply the SDK builds for a get-application-info notification; every reference member starts

@@ -1,8 +1,4 @@
 using System;
-using AddressInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.AddressInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
-using DevRequestsNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests;
-using StatusInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS;
 using ReqGetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS;
 using ResGetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResGetApplicationInfoNS;
 using ReqNotifyGetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifyGetApplicationInfoNS;
@@ -10,10 +6,6 @@ using ResNotifyGetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF
 using ReqNotifySetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS;
 using ResNotifySetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS;
 using RptNotifyCompleteSetApplicationInfoNS = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RptNotifyCompleteSetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using DRADEVIO.OpenAPISDK.CommonLibrary;
-using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Sequence;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary

@@ -1,4 +1,4 @@
-using System;using System.Xml;using System.Xml.Serialization;namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS{
+namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS{
 
 /// <summary>
 /// Status model. TotalStatus is a string and ErrorInfoList starts null.

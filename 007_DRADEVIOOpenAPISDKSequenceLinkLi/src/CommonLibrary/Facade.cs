@@ -1,5 +1,4 @@
 using System;
-using System.Threading;
 
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
 {
@@ -11,8 +10,6 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Facade
     {
         Undefined = 0,
         Link = 13,
-        LINK = Link,
-        SequenceLink = Link,
     }
 
     public interface IOpenAPIServer

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using DRADEVIO.OpenAPISDK.CommonLibrary.Setting;
 
 namespace DRADEVIO.OpenAPISDK.CommonLibrary.Logging
 {
@@ -32,12 +33,12 @@ namespace DRADEVIO.OpenAPISDK.CommonLibrary.Logging
 
         public static void Trace(string message, MFPLogInfo info)
         {
-            Write(2, "TRACE", message, info);
+            Write((int)LogLevel.Trace, "TRACE", message, info);
         }
 
         public static void Fatal(string message, MFPLogInfo info)
         {
-            Write(1, "FATAL", message, info);
+            Write((int)LogLevel.Fatal, "FATAL", message, info);
         }
 
         private static void Write(int level, string kind, string message, MFPLogInfo info)

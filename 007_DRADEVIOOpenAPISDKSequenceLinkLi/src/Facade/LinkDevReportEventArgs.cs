@@ -1,4 +1,3 @@
-using System;
 using CommonExt = DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using IfFVersion = DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 

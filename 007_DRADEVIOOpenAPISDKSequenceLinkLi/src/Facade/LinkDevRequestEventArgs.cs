@@ -1,6 +1,4 @@
-using System;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 {

@@ -1,26 +1,14 @@
 using System;
-using System.Xml.Serialization;
-using System.Net;
-using System.Threading;
 
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
-
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF;
+using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.AddressInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResGetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifyGetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifyGetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.RptNotifyCompleteSetApplicationInfoNS;
-
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Setting;
-
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary;
 using System.ComponentModel;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.CommonLibrarySettingNS;
 
@@ -48,10 +36,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
         public event WebServiceAccessInfoStoreNotifyEventHandler WebServiceAccessInfoStoreNotify;
 
         /// <summary>
-        /// "_@_ANY_DEVICE_@_" is handed to MainControlManager in place of a single device address.
+        /// AddressInfo.ANY_DEVICE is handed to MainControlManager in place of a single device address.
         /// </summary>
         public LinkServer()
-            : this("_@_ANY_DEVICE_@_", s_ApplicationType)
+            : this(AddressInfo.ANY_DEVICE, s_ApplicationType)
         {}
         /// <summary>
         /// コンストラクタ

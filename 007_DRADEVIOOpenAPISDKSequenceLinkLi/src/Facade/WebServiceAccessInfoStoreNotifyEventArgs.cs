@@ -7,12 +7,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 	/// </summary>
 	public class WebServiceAccessInfoStoreNotifyEventArgs : LinkDevRequestEventArgs
 	{
-		#region privatef[^oo[
+		#region メンバー
 		private WebServiceAccessInfoStoreNotify m_Report;
 
 		#endregion
 
-		#region \z
+		#region コンストラクタ
 
 		public WebServiceAccessInfoStoreNotifyEventArgs(
 			string ipAddress
@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 		}
 		#endregion
 
-		#region ֘A悷fata|CgŎgp܂I
+		#region プロパティ
 
 		public WebServiceAccessInfoStoreNotify Report
 		{

@@ -8,14 +8,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 	/// </summary>
 	public class WebServiceAccessInfoStoreRequestEventArgs : LinkDevRequestEventArgs
 	{
-		#region privatef[^oo[
+		#region メンバー
 		private WebServiceAccessInfoStoreRequest m_Request;
 		private WebServiceAccessInfoStoreResponse m_Response;
 
 
 		#endregion
 
-		#region \z
+		#region コンストラクタ
 
 		public WebServiceAccessInfoStoreRequestEventArgs(
 			string ipAddress
@@ -34,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade
 
 		#endregion
 
-		#region ֘A悷fata|CgŎgp܂I
+		#region プロパティ
 
 		public WebServiceAccessInfoStoreRequest Request
 		{

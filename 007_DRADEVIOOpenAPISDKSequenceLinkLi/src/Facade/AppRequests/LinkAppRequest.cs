@@ -27,7 +27,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
       this.m_ClientProtocol = new OpenAPIClientProtocol();
       // The application type is fixed for every request built on this base, and subclasses inherit
       // it.
-      this.m_ClientProtocol.FunctionVersion.ApplicationType = ApplicationType.SequenceLink;
+      this.m_ClientProtocol.FunctionVersion.ApplicationType = ApplicationType.Link;
       // HasNackError starts false, and m_NackError stays null until a subclass sets it.
       this.m_HasNackError = false;
     }

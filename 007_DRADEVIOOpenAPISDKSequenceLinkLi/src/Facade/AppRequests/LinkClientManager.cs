@@ -1,4 +1,3 @@
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS;
 using System;
 using System.Collections.Generic;
 
@@ -101,8 +100,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
             }
 
             // The client is not cached here. GetLinkClient does the registration.
-            LinkClient _client = new LinkClient(ipAddress);
-            return _client;
+            return new LinkClient(ipAddress);
         }
     }
 }

@@ -3,9 +3,6 @@ using System.IO;
 
 using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.Enumerations;
 
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqSetApplicationInfoNS;
@@ -47,9 +44,9 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
             // This names the request message sent by Send.
             m_MessageName = "AppReqExtSetApplicationInfo";
 
-            // Send accepts only LINK, and presetting it here lets a new instance send without
+            // Send accepts only Link, and presetting it here lets a new instance send without
             // further setup.
-            m_ClientProtocol.FunctionVersion.ApplicationType = ApplicationType.LINK;
+            m_ClientProtocol.FunctionVersion.ApplicationType = ApplicationType.Link;
             // These are non-null strings, so ToReqSetApplicationInfo never passes null user fields
             // unless a caller or Parse sets them.
             m_UserName = String.Empty;
@@ -76,11 +73,11 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.AppRequests
 
             // Create a LinkClient instance
             LinkClient client;
-            // Any type other than LINK throws InvalidOperationException before a client is created
+            // Any type other than Link throws InvalidOperationException before a client is created
             // or anything is sent.
             switch (ClientProtocol.FunctionVersion.ApplicationType)
             {
-                case ApplicationType.LINK:
+                case ApplicationType.Link:
                     client = LinkClientManager.CreateLinkClient(address);
                     break;
                 default:

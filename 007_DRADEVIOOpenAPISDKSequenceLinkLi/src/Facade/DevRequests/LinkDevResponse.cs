@@ -1,4 +1,3 @@
-using System;
 using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS;
 

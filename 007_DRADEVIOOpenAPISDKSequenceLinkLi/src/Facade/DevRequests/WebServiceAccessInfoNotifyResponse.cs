@@ -1,5 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifyGetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.Enumerations;
 

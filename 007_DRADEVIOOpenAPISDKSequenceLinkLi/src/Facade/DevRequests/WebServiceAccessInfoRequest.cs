@@ -1,9 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
-using MessageLink4_5Library = DRADEVIO.OpenAPISDK.MessageLink4_5Library;
-using MessageLink4_6Library = DRADEVIO.OpenAPISDK.MessageLink4_6Library;
-using CommonLibrary = DRADEVIO.OpenAPISDK.CommonLibrary;
-using SequenceLinkLibrary = DRADEVIO.OpenAPISDK.SequenceLinkLibrary;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 {

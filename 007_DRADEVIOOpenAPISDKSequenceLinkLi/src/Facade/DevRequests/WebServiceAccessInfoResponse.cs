@@ -1,7 +1,4 @@
-using System;
-
-using System.Xml.Serialization;
-using System.IO;using DRADEVIO.OpenAPISDK.CommonLibrary;
+using System.IO;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResGetApplicationInfoNS;
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 {
@@ -10,14 +7,14 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 	/// </summary>
 	public class WebServiceAccessInfoResponse: LinkDevResponse
 	{
-		#region privatef[^oo[
+		#region Member
 
 		private string m_FileName;
 		private Stream m_FileStream;
 		private ResGetApplicationInfo m_BaseObject;
 		#endregion
 
-		#region \z
+		#region Constructor
 
 		public WebServiceAccessInfoResponse()
 		{
@@ -28,7 +25,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 
 		#endregion
 
-		#region ܑS̉PLNX
+		#region Function
 		public ResGetApplicationInfo ToResGetApplicationInfo()
 		{
 			ResGetApplicationInfo output = new ResGetApplicationInfo();
@@ -44,7 +41,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 		}
 		#endregion
 
-		#region Lbosv[X
+		#region Function
 		public void Parse(ResGetApplicationInfo source)
 		{
 			if( source == null )
@@ -70,7 +67,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 
 		#endregion
 
-		#region
+		#region Property
 		public Stream FileStream
 		{
 			get { return m_FileStream; }

@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Facade;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.Enumerations;
 

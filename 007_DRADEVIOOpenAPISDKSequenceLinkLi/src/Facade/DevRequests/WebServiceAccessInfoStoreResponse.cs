@@ -1,7 +1,3 @@
-using System;
-
-using System.Xml.Serialization;
-using System.IO;using DRADEVIO.OpenAPISDK.CommonLibrary;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ResNotifySetApplicationInfoNS;
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 {
@@ -10,12 +6,12 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 	/// </summary>
 	public class WebServiceAccessInfoStoreResponse: LinkDevResponse
 	{
-		#region privatef[^oo[
+		#region Member
 
 		private ResNotifySetApplicationInfo m_BaseObject;
 		#endregion
 
-		#region \z
+		#region Constructor
 
 		public WebServiceAccessInfoStoreResponse()
 		{
@@ -25,7 +21,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 
 		#endregion
 
-		#region ܑS̉PLNX
+		#region Function
 		/// <summary>
 		/// Builds the SDK reply from the result state alone; no other data is sent back.
 		/// </summary>
@@ -38,7 +34,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 		}
 		#endregion
 
-		#region Lbosv[X
+		#region Function
 		/// <summary>
 		/// Keeps the source object as given and loads the result state only when present. A null
 		/// source throws.
@@ -63,7 +59,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.Facade.DevRequests
 
 		#endregion
 
-		#region
+		#region Property
 		public ResNotifySetApplicationInfo BaseObject
 		{
 			get { return m_BaseObject; }

@@ -1,5 +1,3 @@
-using System;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.AddressInfoNS

@@ -1,6 +1,4 @@
-using System;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
-using DRADEVIO.OpenAPISDK.CommonLibrary.Logging;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS
 {

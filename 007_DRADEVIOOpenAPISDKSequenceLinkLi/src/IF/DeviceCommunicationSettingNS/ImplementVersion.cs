@@ -1,7 +1,3 @@
-using System;
-using System.Xml.Serialization;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS
 {	
 	/// <summary>
@@ -37,13 +33,13 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingN
 			// while a field that is null on only one side does not. This overloads Equals rather
 			// than overriding object.Equals, so object.Equals and hash lookups still use reference
 			// equality.
-			if((((object)obj)!=null))
+			if(obj!=null)
 			{
-				if(((((object)this.m_Core)==null) && (((object)obj.Core)!=null)) || ((((object)this.m_Core)!=null) && (((object)obj.Core)==null))){ return false;}
+				if(((this.m_Core==null) && (obj.Core!=null)) || ((this.m_Core!=null) && (obj.Core==null))){ return false;}
 				// String.Equals is an ordinal, case-sensitive comparison.
-				if((((object)this.m_Core)!=null) && (((object)obj.Core)!=null) && !obj.Core.Equals(m_Core)){return false;}
-				if(((((object)this.m_DeviceCustomize)==null) && (((object)obj.DeviceCustomize)!=null)) || ((((object)this.m_DeviceCustomize)!=null) && (((object)obj.DeviceCustomize)==null))){ return false;}
-				if((((object)this.m_DeviceCustomize)!=null) && (((object)obj.DeviceCustomize)!=null) && !obj.DeviceCustomize.Equals(m_DeviceCustomize)){return false;}
+				if((this.m_Core!=null) && (obj.Core!=null) && !obj.Core.Equals(m_Core)){return false;}
+				if(((this.m_DeviceCustomize==null) && (obj.DeviceCustomize!=null)) || ((this.m_DeviceCustomize!=null) && (obj.DeviceCustomize==null))){ return false;}
+				if((this.m_DeviceCustomize!=null) && (obj.DeviceCustomize!=null) && !obj.DeviceCustomize.Equals(m_DeviceCustomize)){return false;}
 				return true;
 			}
 			return false;

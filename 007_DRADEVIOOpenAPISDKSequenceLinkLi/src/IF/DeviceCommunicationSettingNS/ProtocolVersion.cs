@@ -1,4 +1,3 @@
-using System;
 using System.Xml.Serialization;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS

@@ -1,6 +1,5 @@
 using System;
 using System.Net;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_5.Convert;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS
 {

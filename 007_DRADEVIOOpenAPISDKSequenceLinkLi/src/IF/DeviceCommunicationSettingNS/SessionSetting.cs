@@ -1,7 +1,3 @@
-using System;
-using System.Xml.Serialization;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingNS
 {	
 	/// <summary>
@@ -32,7 +28,7 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.DeviceCommunicationSettingN
 		/// </summary>
 		public bool Equals(SessionSetting obj){
 			// No null handling is needed for the fields, because bool and long cannot be null.
-			if((((object)obj)!=null))
+			if(obj!=null)
 			{
 				// Both fields must match exactly for the two settings to be equal.
 				if(!obj.AutoNumberSetting.Equals(m_AutoNumberSetting)){return false;}

@@ -1,7 +1,3 @@
-using System;
-using System.Xml.Serialization;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS
 {	
 	/// <summary>
@@ -31,10 +27,10 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqGetApplicationInfoNS
 		public bool Equals(DeviceInformation obj){
 			// A null argument gives false, and a DeviceID that is null on both sides counts as
 			// equal. This overloads object.Equals rather than overriding it.
-			if((((object)obj)!=null))
+			if(obj!=null)
 			{
-				if(((((object)this.m_DeviceID)==null) && (((object)obj.DeviceID)!=null)) || ((((object)this.m_DeviceID)!=null) && (((object)obj.DeviceID)==null))){ return false;}
-				if((((object)this.m_DeviceID)!=null) && (((object)obj.DeviceID)!=null) && !obj.DeviceID.Equals(m_DeviceID)){return false;}
+				if(((this.m_DeviceID==null) && (obj.DeviceID!=null)) || ((this.m_DeviceID!=null) && (obj.DeviceID==null))){ return false;}
+				if((this.m_DeviceID!=null) && (obj.DeviceID!=null) && !obj.DeviceID.Equals(m_DeviceID)){return false;}
 				return true;
 			}
 			return false;

@@ -1,5 +1,3 @@
-using System;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifyGetApplicationInfoNS
 {
     /// <summary>プリンタ登録</summary>

@@ -1,5 +1,3 @@
-using System;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS
 {
     /// <summary>プリンタ登録</summary>

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Xml.Serialization;
 using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
 
@@ -121,100 +119,100 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfo
       {
         if (obj is DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)
         {
-          if ((this.m_FunctionVersion == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FunctionVersion != null) ||
-               (this.m_FunctionVersion != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FunctionVersion == null))
+          if ((this.m_FunctionVersion == null && obj.FunctionVersion != null) ||
+               (this.m_FunctionVersion != null && obj.FunctionVersion == null))
           {
             return false;
           }            
-          if (this.m_FunctionVersion != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FunctionVersion != null)
+          if (this.m_FunctionVersion != null && obj.FunctionVersion != null)
           {
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FunctionVersion.Equals(this.m_FunctionVersion))
+            if (!obj.FunctionVersion.Equals(this.m_FunctionVersion))
             {
               return false;
             }
           }            
-          if ((this.m_ApplicationRegistration == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).ApplicationRegistration != null) ||
-               (this.m_ApplicationRegistration != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).ApplicationRegistration == null))
+          if ((this.m_ApplicationRegistration == null && obj.ApplicationRegistration != null) ||
+               (this.m_ApplicationRegistration != null && obj.ApplicationRegistration == null))
           {
             return false;
           }            
-          if (this.m_ApplicationRegistration != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).ApplicationRegistration != null)
+          if (this.m_ApplicationRegistration != null && obj.ApplicationRegistration != null)
           {
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).ApplicationRegistration.Equals(this.m_ApplicationRegistration))
+            if (!obj.ApplicationRegistration.Equals(this.m_ApplicationRegistration))
             {
               return false;
             }
           }            
-          if ((this.m_DeviceInformation == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).DeviceInformation != null) ||
-               (this.m_DeviceInformation != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).DeviceInformation == null))
+          if ((this.m_DeviceInformation == null && obj.DeviceInformation != null) ||
+               (this.m_DeviceInformation != null && obj.DeviceInformation == null))
           {
             return false;
           }            
-          if (this.m_DeviceInformation != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).DeviceInformation != null)
+          if (this.m_DeviceInformation != null && obj.DeviceInformation != null)
           {
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).DeviceInformation.Equals(this.m_DeviceInformation))
+            if (!obj.DeviceInformation.Equals(this.m_DeviceInformation))
             {
               return false;
             }
           }            
-          if ((this.m_User == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).User != null) ||
-               (this.m_User != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).User == null))
+          if ((this.m_User == null && obj.User != null) ||
+               (this.m_User != null && obj.User == null))
           {
             return false;
           }            
-          if (this.m_User != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).User != null)
+          if (this.m_User != null && obj.User != null)
           {
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).User.Equals(this.m_User))
+            if (!obj.User.Equals(this.m_User))
             {
               return false;
             }
           }            
-          if ((this.m_SetOperationRequest == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).SetOperationRequest != null) ||
-               (this.m_SetOperationRequest != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).SetOperationRequest == null))
+          if ((this.m_SetOperationRequest == null && obj.SetOperationRequest != null) ||
+               (this.m_SetOperationRequest != null && obj.SetOperationRequest == null))
           {
             return false;
           }            
-          if (this.m_SetOperationRequest != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).SetOperationRequest != null)
+          if (this.m_SetOperationRequest != null && obj.SetOperationRequest != null)
           {
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).SetOperationRequest.Equals(this.m_SetOperationRequest))
+            if (!obj.SetOperationRequest.Equals(this.m_SetOperationRequest))
             {
               return false;
             }
           }            
-          if ((this.m_FileName == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileName != null) ||
-               (this.m_FileName != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileName == null))
+          if ((this.m_FileName == null && obj.FileName != null) ||
+               (this.m_FileName != null && obj.FileName == null))
           {
             return false;
           }            
-          if (this.m_FileName != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileName != null)
+          if (this.m_FileName != null && obj.FileName != null)
           {
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileName.Equals(this.m_FileName))
+            if (!obj.FileName.Equals(this.m_FileName))
             {
               return false;
             }
           }            
-          if ((this.m_theSignedForm == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).theSignedForm != null) ||
-               (this.m_theSignedForm != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).theSignedForm == null))
+          if ((this.m_theSignedForm == null && obj.theSignedForm != null) ||
+               (this.m_theSignedForm != null && obj.theSignedForm == null))
           {
             return false;
           }            
-          if (this.m_theSignedForm != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).theSignedForm != null)
+          if (this.m_theSignedForm != null && obj.theSignedForm != null)
           {
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).theSignedForm.Equals(this.m_theSignedForm))
+            if (!obj.theSignedForm.Equals(this.m_theSignedForm))
             {
               return false;
             }
           }            
-          if ((this.m_FileStream == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileStream != null) ||
-               (this.m_FileStream != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileStream == null))
+          if ((this.m_FileStream == null && obj.FileStream != null) ||
+               (this.m_FileStream != null && obj.FileStream == null))
           {
             return false;
           }            
-          if (this.m_FileStream != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileStream != null)
+          if (this.m_FileStream != null && obj.FileStream != null)
           {
             // Streams are compared with their own Equals, which for Stream means the same
             // instance. Two separate streams with the same content are not equal.
-            if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS.ReqNotifySetApplicationInfo)obj).FileStream.Equals(this.m_FileStream))
+            if (!obj.FileStream.Equals(this.m_FileStream))
             {
               return false;
             }

@@ -1,11 +1,5 @@
-using System;
 using System.Xml;
 using System.Xml.Serialization;
-using Microsoft.CSharp;
-using DRADEVIO.OpenAPISDK.CommonLibrary;
-using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.ReqNotifySetApplicationInfoNS
 {

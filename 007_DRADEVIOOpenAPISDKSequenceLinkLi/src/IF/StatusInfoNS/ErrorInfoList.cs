@@ -56,29 +56,29 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS
         {
           // A null array and a non-null array are not equal, even when the non-null array has
           // length 0.
-          if ((this.m_StatusErrorInfo == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo != null) ||
-               (this.m_StatusErrorInfo != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo == null))
+          if ((this.m_StatusErrorInfo == null && obj.StatusErrorInfo != null) ||
+               (this.m_StatusErrorInfo != null && obj.StatusErrorInfo == null))
           {
             return false;
           }
-          if (this.m_StatusErrorInfo != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo != null)
+          if (this.m_StatusErrorInfo != null && obj.StatusErrorInfo != null)
           {
-            if (this.m_StatusErrorInfo.Length != ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo.Length)
+            if (this.m_StatusErrorInfo.Length != obj.StatusErrorInfo.Length)
             {
               return false;
             }
             for (int ii = 0; ii < this.m_StatusErrorInfo.Length; ii++)
             {
-              if ((this.m_StatusErrorInfo[ii] == null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo[ii] != null) ||
-                   (this.m_StatusErrorInfo[ii] != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo[ii] == null))
+              if ((this.m_StatusErrorInfo[ii] == null && obj.StatusErrorInfo[ii] != null) ||
+                   (this.m_StatusErrorInfo[ii] != null && obj.StatusErrorInfo[ii] == null))
               {
                 return false;
               }
-              if (this.m_StatusErrorInfo[ii] != null && ((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo[ii] != null)
+              if (this.m_StatusErrorInfo[ii] != null && obj.StatusErrorInfo[ii] != null)
               {
                 // Elements are compared in order, so two lists with the same errors in a different
                 // order are not equal.
-                if (!((DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.StatusInfoNS.ErrorInfoList)obj).StatusErrorInfo[ii].Equals(this.m_StatusErrorInfo[ii]))
+                if (!obj.StatusErrorInfo[ii].Equals(this.m_StatusErrorInfo[ii]))
                 {
                   return false;
                 }

@@ -1,7 +1,3 @@
-using System;
-using System.Xml.Serialization;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.MessageLink.V4_7.Convert;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FaultNS
 {	
 	/// <summary>
@@ -37,18 +33,18 @@ namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FaultNS
 		public bool Equals(FaultResult obj){
 			// A null argument gives false, and fields that are null on both sides count as equal.
 			// This is an overload, so object.Equals keeps reference semantics.
-			if((((object)obj)!=null))
+			if(obj!=null)
 			{
 				// Fields are checked in declaration order, and the method returns at the first
 				// mismatch.
-				if(((((object)this.m_ResultInfo)==null) && (((object)obj.ResultInfo)!=null)) || ((((object)this.m_ResultInfo)!=null) && (((object)obj.ResultInfo)==null))){ return false;}
-				if((((object)this.m_ResultInfo)!=null) && (((object)obj.ResultInfo)!=null) && !obj.ResultInfo.Equals(m_ResultInfo)){return false;}
-				if(((((object)this.m_FaultRequest)==null) && (((object)obj.FaultRequest)!=null)) || ((((object)this.m_FaultRequest)!=null) && (((object)obj.FaultRequest)==null))){ return false;}
-				if((((object)this.m_FaultRequest)!=null) && (((object)obj.FaultRequest)!=null) && !obj.FaultRequest.Equals(m_FaultRequest)){return false;}
-				if(((((object)this.m_ErrorDetails)==null) && (((object)obj.ErrorDetails)!=null)) || ((((object)this.m_ErrorDetails)!=null) && (((object)obj.ErrorDetails)==null))){ return false;}
-				if((((object)this.m_ErrorDetails)!=null) && (((object)obj.ErrorDetails)!=null) && !obj.ErrorDetails.Equals(m_ErrorDetails)){return false;}
-				if(((((object)this.m_ErrorDescription)==null) && (((object)obj.ErrorDescription)!=null)) || ((((object)this.m_ErrorDescription)!=null) && (((object)obj.ErrorDescription)==null))){ return false;}
-				if((((object)this.m_ErrorDescription)!=null) && (((object)obj.ErrorDescription)!=null) && !obj.ErrorDescription.Equals(m_ErrorDescription)){return false;}
+				if(((this.m_ResultInfo==null) && (obj.ResultInfo!=null)) || ((this.m_ResultInfo!=null) && (obj.ResultInfo==null))){ return false;}
+				if((this.m_ResultInfo!=null) && (obj.ResultInfo!=null) && !obj.ResultInfo.Equals(m_ResultInfo)){return false;}
+				if(((this.m_FaultRequest==null) && (obj.FaultRequest!=null)) || ((this.m_FaultRequest!=null) && (obj.FaultRequest==null))){ return false;}
+				if((this.m_FaultRequest!=null) && (obj.FaultRequest!=null) && !obj.FaultRequest.Equals(m_FaultRequest)){return false;}
+				if(((this.m_ErrorDetails==null) && (obj.ErrorDetails!=null)) || ((this.m_ErrorDetails!=null) && (obj.ErrorDetails==null))){ return false;}
+				if((this.m_ErrorDetails!=null) && (obj.ErrorDetails!=null) && !obj.ErrorDetails.Equals(m_ErrorDetails)){return false;}
+				if(((this.m_ErrorDescription==null) && (obj.ErrorDescription!=null)) || ((this.m_ErrorDescription!=null) && (obj.ErrorDescription==null))){ return false;}
+				if((this.m_ErrorDescription!=null) && (obj.ErrorDescription!=null) && !obj.ErrorDescription.Equals(m_ErrorDescription)){return false;}
 				return true;
 			}
 			return false;

@@ -1,6 +1,4 @@
 using System;
-using DRADEVIO.OpenAPISDK.CommonLibrary.IF;
-using DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS;
 
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FaultNS
 {

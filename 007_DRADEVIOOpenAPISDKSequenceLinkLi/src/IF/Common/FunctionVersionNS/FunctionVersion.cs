@@ -1,5 +1,3 @@
-using System;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.FunctionVersionNS
 {
     /// <summary>機能バージョン</summary>

@@ -1,5 +1,3 @@
-using System;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS
 {
     /// <summary>エラー情報</summary>

@@ -1,5 +1,3 @@
-using System;
-
 namespace DRADEVIO.OpenAPISDK.SequenceLinkLibrary.IF.Common.ResultNS
 {
     /// <summary>処理結果情報</summary>
